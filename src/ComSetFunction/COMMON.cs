@@ -1,0 +1,52 @@
+using System;
+using System.Xml.Linq;
+
+namespace ComSetFunction
+{
+	/// <summary>
+	/// Stored under the element "Common"; holds the interval timer.
+	/// </summary>
+	public class COMMON
+	{
+		public INTERVALTIMER IntervalTimer;
+
+		private const string SETTING = "Common";
+
+		private const string LOADERR = "読み込めませんでした。\r\n";
+
+		public COMMON()
+		{
+			IntervalTimer = new INTERVALTIMER();
+		}
+
+		public void Default()
+		{
+			IntervalTimer.Default();
+		}
+
+		public string ToSetting(XElement XLM, string MESSAGE)
+		{
+			try
+			{
+				XLM = XLM.Element(SETTING);
+				MESSAGE = IntervalTimer.ToSetting(XLM, MESSAGE);
+			}
+			catch (Exception)
+			{
+				// Any failure adds the load error once, however many parts fail.
+				if (!MESSAGE.Contains("読み込めませんでした。\r\n"))
+				{
+					MESSAGE += "読み込めませんでした。\r\n";
+				}
+			}
+			return MESSAGE;
+		}
+
+		public XElement ToXlm()
+		{
+			XElement xElement = new XElement(SETTING);
+			xElement.Add(IntervalTimer.ToXlm());
+			return xElement;
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Xml.Linq;
+
+namespace ComSetFunction
+{
+	/// <summary>
+	/// One of 500 line entries, stored as "Lines" plus its index, e.g. "Lines0", holding the line's
+	/// channel.
+	/// </summary>
+	public class LINES
+	{
+		public CHANNEL Channel;
+
+		private string SETTING;
+
+		private const string LOADERR = "読み込めませんでした。\r\n";
+
+		public LINES(int LINE)
+		{
+			SETTING = "Lines" + LINE;
+			Channel = new CHANNEL();
+		}
+
+		public void Default()
+		{
+			Channel.Default();
+		}
+
+		public string ToSetting(XElement XLM, string MESSAGE)
+		{
+			try
+			{
+				XLM = XLM.Element(SETTING);
+				MESSAGE = Channel.ToSetting(XLM, MESSAGE);
+			}
+			catch (Exception)
+			{
+				// The load error is added once, however many lines fail.
+				if (!MESSAGE.Contains("読み込めませんでした。\r\n"))
+				{
+					MESSAGE += "読み込めませんでした。\r\n";
+				}
+			}
+			return MESSAGE;
+		}
+
+		public XElement ToXlm()
+		{
+			XElement xElement = new XElement(SETTING);
+			xElement.Add(Channel.ToXlm());
+			return xElement;
+		}
+	}
+}

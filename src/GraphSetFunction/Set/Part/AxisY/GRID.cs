@@ -1,0 +1,21 @@
+using Tools;
+
+namespace GraphSetFunction.Set.Part.AxisY
+{
+    /// <summary>
+    /// Grid lines for a Y axis: OFF 0 or ON 1, with ON as the default.
+    /// </summary>
+    public class GRID : SetClass
+    {
+        public const int OFF = 0;
+        public const int ON  = 1;
+        public GRID()
+        {
+            Name = "Grid";
+            Dflt = 1;
+            Max = 1;
+            Min = 0;
+            Message = "グリット線設定が範囲外です。\r\n";
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using SetDataFunction;
+using System;
+using System.Threading.Tasks;
+
+namespace MainCntFunction
+{
+    /// <summary>
+    /// Sends a single line on a background task without changing Mode.
+    /// </summary>
+    public class OneLineClass
+    {
+        private QueryPerfCounter AccessTimer;
+
+        public OneLineClass()
+        {
+            AccessTimer = new QueryPerfCounter();
+        }
+
+        public void Send(int LINE)
+        {
+            // A line with empty transmit text is ignored; no task is started.
+            if (SETDATA.Lines[LINE].TxData.Text != "")
+            {
+                Action action = new Action(() =>
+                {
+                    AccessTimer.Start();
+                    int STS = MAINCNT.Send(LINE);
+                    // The access time is published only for status 1 or 3; other statuses leave
+                    // the previous value.
+                    if ((STS == 1) || (STS == 3))
+                    {
+                        MAINCNT.AccessTimer = AccessTimer.Duration();
+                    }
+                });
+                Task.Run(action);
+            }
+        }
+    }
+}

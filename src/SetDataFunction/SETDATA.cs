@@ -1,0 +1,54 @@
+namespace SetDataFunction
+{
+    public class SETDATA
+    {
+        public static LinesClass[] Lines;
+
+        public static FileCnt FileCnt;
+        public static string  FileName;
+        static System.Timers.Timer IntTimer;
+
+        public SETDATA()
+        {
+            // The size 500 here and in Default must stay equal, or Default indexes past the array
+            // or skips lines.
+            Lines = new LinesClass[500];
+            for (int i=0; i<500; i++) {
+                Lines[i] = new LinesClass();
+            }
+            FileCnt = new FileCnt();
+
+            // Lines must exist before Init, since Init resets and fills them.
+            FileCnt.Init();
+
+            // System.Timers.Timer raises Elapsed on a pool thread, not the UI thread, so backups
+            // can run alongside UI edits.
+            IntTimer = new System.Timers.Timer();
+            IntTimer.Interval = 100;
+            IntTimer.Elapsed += new System.Timers.ElapsedEventHandler(IntTimer_Handler);
+            IntTimer.Enabled = true;
+        }
+
+        static void IntTimer_Handler(object sender, System.EventArgs e)
+        {
+            FileCnt.Timer();
+        }
+
+        public static void Default()
+        {
+            for (int i=0; i<500; i++) {
+                Lines[i].Default();
+            }
+        }
+
+        public static void BackUp_T_Set()
+        {
+            FileCnt.BackUp_T_Set();
+        }
+
+        public static bool Save(in string NAME)
+        {
+            return FileCnt.Save(in NAME);
+        }
+    }
+}
