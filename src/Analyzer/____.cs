@@ -54,6 +54,47 @@ namespace Analyzer
 		}
 	}
 
+	public class RowClass : Control
+	{
+		public Label			Title;
+		public NumericUpDown	Data;
+
+		public RowClass()
+		{
+			Size					= new Size( 151 , 25 );
+
+			Title					= new Label();
+			Title.TabStop			= false;
+			Title.Location			= new Point( 0 , 0 );
+			Title.AutoSize			= false;
+			Title.Size				= new Size( 50 , 25 );
+			Title.TextAlign			= ContentAlignment.MiddleLeft;
+			Title.Text				= "行数";
+			Controls.Add( Title );
+
+			Data					= new NumericUpDown();
+			( ( ISupportInitialize )( Data ) ).BeginInit();
+			Data.TabStop			= false;
+			Data.TextAlign			= HorizontalAlignment.Right;
+			Data.Maximum			= ANALYZERSET.Row.Max;
+			Data.Minimum			= ANALYZERSET.Row.Min;
+			Data.Location			= new Point( 51 , 0 );
+			Data.Size				= new Size( 100 , 25 );
+			( ( ISupportInitialize )( Data ) ).EndInit();
+			Controls.Add( Data );
+		}
+
+		public void Set()
+		{
+			Data.Value				= Convert.ToDecimal( ANALYZERSET.Row.Data );
+		}
+
+		public void Get()
+		{
+			ANALYZERSET.Row.Save( Convert.ToInt32( Data.Value ) );
+		}
+	}
+
 	public class SetWindowClass : Form
 	{
 		private IContainer components;

@@ -250,7 +250,14 @@ namespace ComPortFunction
                 }
             }
 
-            SioPort[PortNum].RxDs();
+            try
+            {
+                SioPort[PortNum].RxDs();
+            }
+            catch (System.Exception)
+            {
+                Sts = ERREND;
+            }
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace ComSetFunction
             int CH;
 
             // 連報設定が「無」の場合、CH1代入
-            if (InitSetFunction.INITSET.Exp.GateWay.Data == InitSetFunction.GATEWAY.OFF)
+            if (InitSetFunction.INITSET.Exp.GateWay.Data == InitSetFunction.GATEWAY_FUNCTION.OFF)
             {
                 CH = (int)CHANNEL.CH1;
             }

@@ -74,7 +74,7 @@ namespace ComSetWindow
         {
             
             // リアルモードのみ通信設定変更可能
-            if (MainCntFunction.MAINCNT.Mode == MainCntFunction.MAINEXE.REAL)
+            if (MainCntFunction.MAINCNT.Mode == SENDMODE.WAIT)
             {
                 Soft.Enabled = true;
                 Hard.Enabled = true;
@@ -113,7 +113,7 @@ namespace ComSetWindow
         private void Ok_Button_Click(Object sender,EventArgs e)
         {
             Activate();
-            if (MainCntFunction.MAINCNT.Mode == MainCntFunction.MAINEXE.REAL)
+            if (MainCntFunction.MAINCNT.Mode == SENDMODE.WAIT)
             {
                 // Only in REAL mode does the answer become DialogResult, and PopUp saves only when
                 // it is OK.

@@ -15,6 +15,7 @@ namespace MainCntFunction
     /// </summary>
     public class MAINCNT
     {
+        public const int LINESIZE = 500;
         public static SENDMODE Mode;
         private static OneLineClass OneLineCnt;
         private static OneLoopClass OneLoopCnt;

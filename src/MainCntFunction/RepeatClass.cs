@@ -53,7 +53,7 @@ namespace MainCntFunction
                 // elapsed time in seconds through MAINCNT.Timer.
                 SendTimer.Start();
                 Scheduler.Start();
-                RealTime.GraphData.Start();
+                GraphWindow.RealTime.GraphData.Start();
                 Execution();
             }
         }
@@ -140,7 +140,7 @@ namespace MainCntFunction
                 MAINCNT.AccessTimer = AccessTimer.Duration();
                 // The duration is divided by 1000 for display; for example 2500 becomes 2.5.
                 MAINCNT.Timer = (Convert.ToDouble(SendTimer.Duration()) / 1000);
-                RealTime.GraphData.Save();
+                GraphWindow.RealTime.GraphData.Save();
             }
         }
     }

@@ -40,7 +40,7 @@ namespace MainCntFunction
         //------------------------------------
         public void ReciveInfo()
         {
-            if (InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.INITDATA.USED)
+            if (InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.SCHEDULER_FUNCTION.ON)
             {
                 for (int LINE = 0; LINE < INITSET.Disp.LineSize.Data; LINE++)
                 {
@@ -101,7 +101,7 @@ namespace MainCntFunction
         {
             bool Skip = false;
 
-            if ( InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.INITDATA.USED)
+            if ( InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.SCHEDULER_FUNCTION.ON)
             { 
                 if (SCHEDULER.Function[LINE].Sequence.Data != SCHEDULER.NON)
                 {
@@ -126,7 +126,7 @@ namespace MainCntFunction
             {
                 AddTimer();
 
-                if (InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.INITDATA.USED)
+                if (InitSetFunction.INITSET.Exp.Scheduler.Data == InitSetFunction.SCHEDULER_FUNCTION.ON)
                 {
                     for (int LINE = 0; LINE < INITSET.Disp.LineSize.Data; LINE++)
                     {

@@ -91,7 +91,7 @@ namespace MainWindow
 
             //==================================
             //既定モード以外は封鎖
-            if (MAINCNT.Mode == default(MAINCNT.MODEKIND))
+            if (MAINCNT.Mode == SENDMODE.WAIT)
             {
                 this.Enabled = true;
             }

@@ -75,7 +75,7 @@ namespace MainWindow
                 Visible = false;
             }
 
-            if (MainCntFunction.MAINCNT.Mode == MainCntFunction.SENDMODE.WAIT)
+            if (MainCntFunction.MAINCNT.Mode == SENDMODE.WAIT)
             {
                 Enabled = true;
             }

@@ -52,7 +52,7 @@ namespace MainWindow
         /// </summary>
         public void Read()
         {
-            if (MAINCNT.Mode == MODE.STOP) {
+            if (MAINCNT.Mode == SENDMODE.WAIT) {
                 InitSet.Enabled = true;
             }
             else {

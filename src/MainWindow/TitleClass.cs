@@ -148,15 +148,15 @@ namespace MainWindow
         {
             if (INITSET.Exp.GateWay.Data == 0) {
                 switch (COMSET.ComCh[0].Protocol.Data) {
-                    case (int)PROTOCOL.BCC:
+                    case (int)PROTOCOL.ALRELIA:
                         TxSum.Text = BCCTEXT;
                         RxSum.Text = BCCTEXT;
                         break;
-                    case (int)PROTOCOL.CRC:
+                    case (int)PROTOCOL.MODBUS1:
                         TxSum.Text = CRCTEXT;
                         RxSum.Text = CRCTEXT;
                         break;
-                    case (int)PROTOCOL.LRC:
+                    case (int)PROTOCOL.MODBUS2:
                         TxSum.Text = LRCTEXT;
                         RxSum.Text = LRCTEXT;
                         break;

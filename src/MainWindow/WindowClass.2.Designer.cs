@@ -75,8 +75,7 @@ namespace MainWindow
             this.Icon = (System.Drawing.Icon)(resources.GetObject("$this.Icon"));
             this.AllowDrop = true;
 
-            this.Size = new System.Drawing.Size(INITSET.Disp.WindowWidth.Data, INITSET.Disp.WindowHeight.Data);
-            this.ClientSize = new System.Drawing.Size(502, 509);
+            this.ClientSize = new System.Drawing.Size(INITSET.Disp.WindowWidth.Data, INITSET.Disp.WindowHeight.Data);
 
 
             this.MinimumSize = new System.Drawing.Size(518, 548);

@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using InitSetFunction;
-using SendFunction;
 using MainCntFunction;
-using ReceiveFunction;
 using ComSetFunction;
 
 namespace MainWindow
@@ -119,8 +117,8 @@ namespace MainWindow
                 //最大化ボタンを利用不可にする 
                 this.MaximizeBox = false;
 
-                //サイズをデフォルトサイズに戻しておく
-                this.Size = this.DefaultSize;
+                //サイズを最小サイズに戻しておく(既定サイズは最小サイズより小さい)
+                this.Size = this.MinimumSize;
             }
             else
             {

@@ -66,6 +66,31 @@ namespace ReadDataFunction
             MainCntFunction.MAINCNT.AccessTimer = 0;
         }
 
+        /// <summary>
+        /// Fills the line's value from its send text and reply, by the channel's protocol.
+        /// </summary>
+        public void Converter(int LINE, int CH)
+        {
+            string TXD = SetDataFunction.SETDATA.Lines[LINE].TxData.Text;
+            string RXD = MainCntFunction.MAINCNT.RxData[LINE];
+
+            switch (COMSET.ComCh[CH].Protocol.Data)
+            {
+                case ALRELIA:
+                    MainCntFunction.MAINCNT.Value[LINE] = Alrelia(in TXD, in RXD);
+                    break;
+                case MODBUS1:
+                    MainCntFunction.MAINCNT.Value[LINE] = Modbus1(CH, in TXD, in RXD);
+                    break;
+                case MODBUS2:
+                    MainCntFunction.MAINCNT.Value[LINE] = Modbus2(CH, in TXD, in RXD);
+                    break;
+                default:
+                    MainCntFunction.MAINCNT.Value[LINE] = RXD;
+                    break;
+            }
+        }
+
         /*********************************
         * 東邦プロトコル(666)
         *********************************/

@@ -46,6 +46,14 @@ namespace SetDataFunction
             FileCnt.BackUp_T_Set();
         }
 
+        /// <summary>
+        /// Loads a dropped file the way the open menu does and says whether it worked.
+        /// </summary>
+        public static bool FileCharge(string NAME)
+        {
+            return FileCnt.Load(in NAME);
+        }
+
         public static bool Save(in string NAME)
         {
             return FileCnt.Save(in NAME);

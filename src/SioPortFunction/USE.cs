@@ -19,6 +19,11 @@ namespace SioPortFunction
         //----- private定数定義 -----//
         public USE()
         {
+            // -1 is no index, so a first request for any index, 0 included, differs and is applied.
+            Data = -1;
+            Pari = -1;
+            Stop = -1;
+            Bps = -1;
         }
     }
 }

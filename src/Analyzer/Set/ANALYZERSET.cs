@@ -78,7 +78,7 @@ namespace Analyzer.Set
                 // adds to this message.
                 Message = LOADERR;
             }
-            Message += ToSetting(Message);
+            Message = ToSetting(Message);
             if (Message != "")
             {
                 // Any error text, including range messages, is logged together with the file path.

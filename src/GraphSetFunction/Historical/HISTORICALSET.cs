@@ -68,7 +68,7 @@ namespace GraphSetFunction.Historical
 			Message = "";
 			try { Xlm = XDocument.Load(Path).Element(NAME).Element(SETTING); }
 			catch(Exception) { Message = LOADERR; }
-			Message += ToSetting(Message);
+			Message = ToSetting(Message);
 			if(Message != "") { ERRLOG.Save(Path + "\r\n" + Message); }
 		}
 

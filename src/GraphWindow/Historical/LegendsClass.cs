@@ -33,7 +33,7 @@ namespace GraphWindow.Historical
 		public void Read()
 		{
 			// The legend shows only when the stored setting is ON; every other value hides it.
-			if (GraphSetFunction.Historical.HISTORICALSET.Others.Legends.Data == GraphSetFunction.STATUS.ON)
+			if (GraphSetFunction.Historical.HISTORICALSET.Others.Legends.Data == GraphSetFunction.Set.Part.Others.LEGENDS.ON)
 			{ Enabled = true; }
 			else
 			{ Enabled = false; }

@@ -42,6 +42,25 @@ namespace GraphWindow.RealTime
             Rp = 0;
         }
 
+        // 1パス分の記録(ワーカースレッドから呼ばれる)
+        public void Save()
+        {
+            Timer[Wp] = MainCntFunction.MAINCNT.Timer;
+            for (int LINE = 0; LINE < InitSetFunction.INITSET.Disp.LineSize.Data; LINE++)
+            {
+                // A reply that is not a number is kept as NaN and left out of the graph.
+                double VALUE;
+                if (!double.TryParse(MainCntFunction.MAINCNT.Value[LINE], out VALUE))
+                {
+                    VALUE = double.NaN;
+                }
+                Data[LINE, Wp] = VALUE;
+            }
+            EndTime = Timer[Wp];
+            // Wp moves last, so the reader never sees a half-written slot.
+            Wp = (Wp + 1) % SIZE;
+        }
+
         // 記録開始
         public void Start()
         {

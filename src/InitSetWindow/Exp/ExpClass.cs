@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using static InitSetFunction;
+using InitSetFunction;
 using Tools;
 
 namespace InitSetWindow.Exp

@@ -76,8 +76,9 @@ namespace Protocol.Modbus1
                             Bytes = 0x0A;
                             break;
                         case 0x18:
-                            // E.g. 0x00, 0x06 gives 11.
-                            Bytes = (Buff[2] * 0x10) + Buff[3] + 0x05;
+                            // The byte count is 16 bits; address, function, the two count bytes,
+                            // the data and two CRC bytes. E.g. 0x00, 0x06 gives 12.
+                            Bytes = (Buff[2] * 0x100) + Buff[3] + 0x06;
                             break;
                         default:
                             // Any other code, including exception replies, is taken as five bytes.

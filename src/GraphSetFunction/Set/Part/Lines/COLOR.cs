@@ -12,7 +12,7 @@ namespace GraphSetFunction.Set.Part.Lines
             Dflt = -1;
             Max = int.MaxValue;
             Min = int.MinValue;
-            Message = "色設定が範囲外です。";
+            Message = "色設定が範囲外です。\r\n";
         }
     }
 }

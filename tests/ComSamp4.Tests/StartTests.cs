@@ -1,0 +1,25 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ComSamp4.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartBuildsSettingsFilesAndMainWindow()
+        {
+            var MAIN = Program.Start();
+
+            Assert.True(MAIN.Visible);
+            foreach (string NAME in new[] { "InitSet.xml", "ComSet.xml", "Analyzer.xml", "RealTimeSet.xml", "HistoricalSet.xml" })
+            {
+                Assert.True(File.Exists(Path.Combine(Application.UserAppDataPath, NAME)), NAME);
+            }
+            Assert.Equal(SENDMODE.WAIT, MainCntFunction.MAINCNT.Mode);
+            Assert.Equal("", ErrLogFunction.ERRLOG.Data);
+        }
+    }
+}
