@@ -7,8 +7,8 @@ namespace AppData
     /// </summary>
     public static class App
     {
-        //共通フォント
-        public static Font USERFONT = new Font("MS Gothic", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
+        //共通フォント(行の表示欄は高さ16ピクセル、枠の内側12ピクセルに収まる大きさ)
+        public static Font USERFONT = new Font("MS Gothic", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 
         //行番号ラベル("No.001"～"No.500")
         public static string[] Number = new GraphSetFunction.Number().Tbl;
