@@ -85,10 +85,19 @@ namespace ReadDataFunction
                 case MODBUS2:
                     MainCntFunction.MAINCNT.Value[LINE] = Modbus2(CH, in TXD, in RXD);
                     break;
+                // No parser: the value is the received text without its CR LF or CR frame end.
+                case TYPE1:
+                    MainCntFunction.MAINCNT.Value[LINE] = TrimEnd(RXD, Encode.ByteToSJis[Encode.CR] + Encode.ByteToSJis[Encode.LF]);
+                    break;
                 default:
-                    MainCntFunction.MAINCNT.Value[LINE] = RXD;
+                    MainCntFunction.MAINCNT.Value[LINE] = TrimEnd(RXD, Encode.ByteToSJis[Encode.CR]);
                     break;
             }
+        }
+
+        private string TrimEnd(string TEXT, string END)
+        {
+            return TEXT.EndsWith(END) ? TEXT.Substring(0, TEXT.Length - END.Length) : TEXT;
         }
 
         /*********************************
