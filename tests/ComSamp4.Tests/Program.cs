@@ -29,6 +29,61 @@ namespace ComSamp4.Tests
         }
 
         /// <summary>
+        /// Answers the next file dialog with PATH, or cancels it when PATH is null.
+        /// </summary>
+        public static void AnswerFileDialog(string PATH)
+        {
+            Answer(FORM =>
+            {
+                var DIALOG = FORM.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(FORM) as FileDialog;
+                if (DIALOG == null) return false;
+                if (PATH == null)
+                {
+                    Field<Button>(DIALOG, "cancelButton").PerformClick();
+                    return true;
+                }
+                Field<ComboBox>(DIALOG, "fileNameComboBox").Text = PATH;
+                Field<Button>(DIALOG, "openSaveButton").PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// Answers the next message box with RESULT.
+        /// </summary>
+        public static void AnswerMessageBox(DialogResult RESULT)
+        {
+            Answer(FORM =>
+            {
+                if (FORM.GetType().Name != "MessageBoxForm") return false;
+                FORM.DialogResult = RESULT;
+                return true;
+            });
+        }
+
+        private static T Field<T>(object OBJECT, string NAME)
+        {
+            return (T)typeof(FileDialog).GetField(NAME, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(OBJECT);
+        }
+
+        private static void Answer(Func<Form, bool> ANSWER)
+        {
+            var TIMER = new Timer { Interval = 100 };
+            TIMER.Tick += (sender, e) =>
+            {
+                foreach (Form FORM in Application.OpenForms)
+                {
+                    if (FORM.Visible && ANSWER(FORM))
+                    {
+                        TIMER.Dispose();
+                        return;
+                    }
+                }
+            };
+            TIMER.Start();
+        }
+
+        /// <summary>
         /// Waits, letting the window timers run, until the condition holds or the time is up.
         /// </summary>
         public static bool WaitFor(Func<bool> CONDITION, int MS = 5000)

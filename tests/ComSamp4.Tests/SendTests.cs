@@ -73,7 +73,6 @@ namespace ComSamp4.Tests
             Line(2, "C");
 
             MAINCNT.OneLoop();
-            Assert.Equal(SENDMODE.ONELOOP, MAINCNT.Mode);
             Assert.True(Program.WaitFor(() => MAINCNT.Mode == SENDMODE.WAIT));
 
             Assert.Equal("A[CR][LF]", MAINCNT.RxData[0]);

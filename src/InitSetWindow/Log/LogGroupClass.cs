@@ -22,10 +22,10 @@ namespace InitSetWindow.Log
             TabStop = false;
             LogSize = new LogSizeClass();
             LogSize.Location = new Point(13, 18);
-            Controls.Add(DataConv);
-            DataConv = new DataConvClass();
-            DataConv.Location = new Point(13, 70);
             Controls.Add(LogSize);
+            DataConv = new DataConvClass();
+            DataConv.Location = new Point(13, 45);
+            Controls.Add(DataConv);
         }
 
         public void Read()
