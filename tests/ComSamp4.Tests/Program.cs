@@ -61,6 +61,14 @@ namespace ComSamp4.Tests
             });
         }
 
+        /// <summary>
+        /// A private field of one of the program's objects, as the program joins them.
+        /// </summary>
+        public static T Part<T>(object OBJECT, string NAME)
+        {
+            return (T)OBJECT.GetType().GetField(NAME, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(OBJECT);
+        }
+
         private static T Field<T>(object OBJECT, string NAME)
         {
             return (T)typeof(FileDialog).GetField(NAME, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(OBJECT);

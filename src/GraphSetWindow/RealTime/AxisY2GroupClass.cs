@@ -54,16 +54,14 @@ namespace GraphSetWindow.RealTime
 			Controls.Add(Grid);
 		}
 
-		/// <summary>
-		/// Low is set before High here; the order can matter because each value change refreshes
-		/// the limits on the other control.
-		/// </summary>
 		public void Read() {
-			Low.Set(REALTIMESET.AxisY2.Low.Data);
 			High.Set(REALTIMESET.AxisY2.High.Data);
+			Low.Set(REALTIMESET.AxisY2.Low.Data);
 			View.Set(REALTIMESET.AxisY2.View.Data);
 			Index.Set(REALTIMESET.AxisY2.Index.Data);
 			Grid.Set(REALTIMESET.AxisY2.Grid.Data);
+			// Limits are recomputed after all values are set, as for the Y1 axis.
+			LimiterRead();
 		}
 
 		/// <summary>

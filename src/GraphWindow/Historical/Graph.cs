@@ -34,6 +34,7 @@ namespace GraphWindow.Historical
             ChartAreas.Add(Areas);
             Legend = new LegendsClass();
             Legends.Add(Legend);
+            Create();
             OpenDialog = new OpenFileDialog();
             OpenDialog.Filter = "ＣＳＶファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
         }

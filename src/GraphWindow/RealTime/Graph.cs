@@ -29,6 +29,7 @@ namespace GraphWindow.RealTime
             ChartAreas.Add(Areas);
             Legend = new LegendsClass();
             Legends.Add(Legend);
+            Create();
         }
 
         // Fills the window below the menu and tool bar.
