@@ -167,7 +167,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             base.OnPaint(e);
             Graphics G = e.Graphics;
-            int TOP = 10;
+            int TOP = 16;
 
             //凡例
             foreach (Legend LEGEND in Legends)
@@ -180,12 +180,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     {
                         if (!SERIES.Enabled) continue;
                         string NAME = SERIES.LegendText == "" ? SERIES.Name : SERIES.LegendText;
-                        using (Pen PEN = new Pen(SERIES.Color, 3)) G.DrawLine(PEN, X, 18, X + 20, 18);
-                        G.DrawString(NAME, Font, TEXT, X + 24, 10);
+                        using (Pen PEN = new Pen(SERIES.Color, 3)) G.DrawLine(PEN, X, 24, X + 20, 24);
+                        G.DrawString(NAME, Font, TEXT, X + 24, 16);
                         X += 34 + G.MeasureString(NAME, Font).Width;
                     }
                 }
-                TOP = 34;
+                TOP = 40;
             }
 
             if (ChartAreas.Count == 0) return;
