@@ -1,31 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 using Analyzer.Set;
 
 namespace Analyzer
 {
     /// <summary>
-    /// The analyzer display: Row lines of Column characters, a new line at each change of
-    /// direction, sent, received and error bytes in their own colours.
+    /// The analyzer display: the last Row lines of at most Column characters. A line holds bytes of
+    /// one direction (TX sent, RX received, ER received with an error), each in its own colour;
+    /// timer marks stand on lines of their own when the timer display is on.
     /// </summary>
     public class PanelClass : Panel
     {
-        /// <summary>
-        /// One display line: its kind and the items on it.
-        /// </summary>
-        public class LineData
-        {
-            public ANALYZER.KIND Kind;
-            public List<ANALYZER.ITEM> Items = new List<ANALYZER.ITEM>();
-        }
+        private const int KEEP = 20000;
+        private static readonly string[] HEAD = { "TX:", "RX:", "ER:", "  :" };
+        private static readonly Color[] COLOR = { Color.Lime, Color.Yellow, Color.Red, Color.Gray };
 
-        public List<LineData> Lines = new List<LineData>();
+        public List<ANALYZER.ITEM> Items = new List<ANALYZER.ITEM>();
         public bool AsciiMode;
         public bool ScrollSw = true;
         private int Tick;
-        private const int KEEP = 1000;
         private Font FixedFont = new Font(FontFamily.GenericMonospace, 10F);
 
         public PanelClass()
@@ -36,7 +32,8 @@ namespace Analyzer
         }
 
         /// <summary>
-        /// Every 100 ms: takes what ANALYZER recorded, and redraws once per refresh period.
+        /// Every 100 ms; once per refresh period it takes what ANALYZER recorded and redraws,
+        /// unless the view is frozen.
         /// </summary>
         public void TimeEv()
         {
@@ -55,43 +52,14 @@ namespace Analyzer
 
         public void Store(ANALYZER.ITEM[] ITEMS)
         {
-            foreach (ANALYZER.ITEM ITEM in ITEMS)
+            Items.AddRange(ITEMS);
+            if (Items.Count > KEEP)
             {
-                if ((ITEM.Kind == ANALYZER.KIND.TIMER) && (ANALYZERSET.IntervalTime.Data == INTERVALTIME.OFF))
-                {
-                    continue;
-                }
-                LineData LAST = (Lines.Count > 0) ? Lines[Lines.Count - 1] : null;
-                if ((LAST == null) || (LAST.Kind != ITEM.Kind) || (ITEM.Kind == ANALYZER.KIND.TIMER)
-                    || (Width(LAST) + Width(ITEM) > ANALYZERSET.Column.Data))
-                {
-                    LAST = new LineData { Kind = ITEM.Kind };
-                    Lines.Add(LAST);
-                }
-                LAST.Items.Add(ITEM);
-            }
-            if (Lines.Count > KEEP)
-            {
-                Lines.RemoveRange(0, Lines.Count - KEEP);
+                Items.RemoveRange(0, Items.Count - KEEP);
             }
         }
 
-        private int Width(LineData LINE)
-        {
-            int W = 0;
-            foreach (ANALYZER.ITEM ITEM in LINE.Items)
-            {
-                W += Width(ITEM);
-            }
-            return W;
-        }
-
-        private int Width(ANALYZER.ITEM ITEM)
-        {
-            return ToText(ITEM).Length;
-        }
-
-        public string ToText(ANALYZER.ITEM ITEM)
+        private string ToText(ANALYZER.ITEM ITEM)
         {
             if (ITEM.Kind == ANALYZER.KIND.TIMER)
             {
@@ -105,48 +73,58 @@ namespace Analyzer
         }
 
         /// <summary>
-        /// The lines on screen, in screen order: newest at the bottom for roll down, at the top for
-        /// roll up.
+        /// The lines on screen with their kinds, in screen order: newest at the bottom for roll
+        /// down, at the top for roll up.
         /// </summary>
-        public List<string> ToTexts()
+        public List<KeyValuePair<ANALYZER.KIND, string>> ToLines()
         {
-            List<string> TEXTS = new List<string>();
-            int START = Math.Max(0, Lines.Count - ANALYZERSET.Row.Data);
-            for (int i = START; i < Lines.Count; i++)
+            var LINES = new List<KeyValuePair<ANALYZER.KIND, string>>();
+            StringBuilder LINE = null;
+            ANALYZER.KIND KIND = ANALYZER.KIND.SEND;
+            foreach (ANALYZER.ITEM ITEM in Items)
             {
-                TEXTS.Add(ToText(Lines[i]));
+                if ((ITEM.Kind == ANALYZER.KIND.TIMER) && (ANALYZERSET.IntervalTime.Data == INTERVALTIME.OFF))
+                {
+                    continue;
+                }
+                string TEXT = ToText(ITEM);
+                if ((LINE == null) || (KIND != ITEM.Kind) || (ITEM.Kind == ANALYZER.KIND.TIMER)
+                    || (LINE.Length + TEXT.Length > ANALYZERSET.Column.Data))
+                {
+                    if (LINE != null)
+                    {
+                        LINES.Add(new KeyValuePair<ANALYZER.KIND, string>(KIND, LINE.ToString()));
+                    }
+                    KIND = ITEM.Kind;
+                    LINE = new StringBuilder(HEAD[(int)KIND]);
+                }
+                LINE.Append(TEXT);
+            }
+            if (LINE != null)
+            {
+                LINES.Add(new KeyValuePair<ANALYZER.KIND, string>(KIND, LINE.ToString()));
+            }
+            if (LINES.Count > ANALYZERSET.Row.Data)
+            {
+                LINES.RemoveRange(0, LINES.Count - ANALYZERSET.Row.Data);
             }
             if (ANALYZERSET.ScrDir.Data == SCRDIR.ROLLUP)
             {
-                TEXTS.Reverse();
+                LINES.Reverse();
             }
-            return TEXTS;
-        }
-
-        private string ToText(LineData LINE)
-        {
-            string[] HEAD = { "TX:", "RX:", "ER:", "  :" };
-            System.Text.StringBuilder SB = new System.Text.StringBuilder(HEAD[(int)LINE.Kind]);
-            foreach (ANALYZER.ITEM ITEM in LINE.Items)
-            {
-                SB.Append(ToText(ITEM));
-            }
-            return SB.ToString();
+            return LINES;
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Color[] COLOR = { Color.Lime, Color.Yellow, Color.Red, Color.Gray };
-            int START = Math.Max(0, Lines.Count - ANALYZERSET.Row.Data);
-            List<string> TEXTS = ToTexts();
+            var LINES = ToLines();
             int HEIGHT = FixedFont.Height + 2;
-            for (int i = 0; i < TEXTS.Count; i++)
+            for (int i = 0; i < LINES.Count; i++)
             {
-                int INDEX = (ANALYZERSET.ScrDir.Data == SCRDIR.ROLLUP) ? Lines.Count - 1 - i : START + i;
-                using (Brush BRUSH = new SolidBrush(COLOR[(int)Lines[INDEX].Kind]))
+                using (Brush BRUSH = new SolidBrush(COLOR[(int)LINES[i].Key]))
                 {
-                    e.Graphics.DrawString(TEXTS[i], FixedFont, BRUSH, 4, 4 + i * HEIGHT);
+                    e.Graphics.DrawString(LINES[i].Value, FixedFont, BRUSH, 4, 4 + i * HEIGHT);
                 }
             }
         }
@@ -176,7 +154,7 @@ namespace Analyzer
         public void Clear()
         {
             ANALYZER.Take();
-            Lines.Clear();
+            Items.Clear();
             Invalidate();
         }
 

@@ -74,7 +74,7 @@ namespace ComSamp4.Tests
             return (T)typeof(FileDialog).GetField(NAME, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(OBJECT);
         }
 
-        private static void Answer(Func<Form, bool> ANSWER)
+        public static void Answer(Func<Form, bool> ANSWER)
         {
             var TIMER = new Timer { Interval = 100 };
             TIMER.Tick += (sender, e) =>
