@@ -1,9 +1,10 @@
 // Stand-in for System.IO.Ports.SerialPort, compiled in off Windows only: Mono's port cannot open a
 // pseudo-terminal and never raises DataReceived, and there is no serial hardware here. It offers
-// two ports, COM1 and COM2, each with a loopback plug on it: every byte written is read back, and
-// DataReceived is raised on another thread as the real port does. Only the members that SIOPORT
-// and PORTLIST call are here. Being in namespace SioPortFunction, it takes the place of the
-// framework class for those two files without a change to their code.
+// two ports, COM1 and COM2, each with a loopback plug on it: every byte written is read back after
+// the time it takes on the line at the baud rate, and DataReceived is raised on another thread as
+// the real port does. Only the members that SIOPORT and PORTLIST call are here. Being in namespace
+// SioPortFunction, it takes the place of the framework class for those two files without a change
+// to their code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -122,7 +123,7 @@ namespace SioPortFunction
         }
 
         /// <summary>
-        /// The loopback plug sends every written byte straight back.
+        /// The loopback plug sends every written byte back.
         /// </summary>
         public void Write(byte[] buffer, int offset, int count)
         {
@@ -131,14 +132,26 @@ namespace SioPortFunction
             {
                 throw new InvalidOperationException("The port is closed.");
             }
-            lock (DEVICE)
+            byte[] DATA = new byte[count];
+            Array.Copy(buffer, offset, DATA, 0, count);
+            // The bytes come back after the time they take on the line: 10 bits each.
+            int TIME = Math.Max(1, count * 10 * 1000 / Math.Max(1, BaudRate));
+            ThreadPool.QueueUserWorkItem(_ =>
             {
-                for (int i = offset; i < offset + count; i++)
+                Thread.Sleep(TIME);
+                lock (DEVICE)
                 {
-                    DEVICE.Buffer.Enqueue(buffer[i]);
+                    if (DEVICE.Owner != this)
+                    {
+                        return;
+                    }
+                    foreach (byte B in DATA)
+                    {
+                        DEVICE.Buffer.Enqueue(B);
+                    }
                 }
-            }
-            ThreadPool.QueueUserWorkItem(_ => DataReceived?.Invoke(this, null));
+                DataReceived?.Invoke(this, null);
+            });
         }
 
         public int BytesToWrite
