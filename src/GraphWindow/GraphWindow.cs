@@ -764,6 +764,7 @@ namespace GraphWindow
 
         public void Reconstruction()
         {
+            this.ComSetWindow.Reset();
             this.RealTimeSetWindow.Reconstruction();
             this.HistoricalSetWindow.Reconstruction();
         }
