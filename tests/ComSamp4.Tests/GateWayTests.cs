@@ -51,7 +51,7 @@ namespace ComSamp4.Tests
         [Fact]
         public void GraphWindowsGateWayDialogFollowsARaisedLineCount()
         {
-            var GRAPH = Program.Part<GraphWindow.WindowClass>(Program.Start(), "GraphWindow");
+            var GRAPH = Program.Graph();
             INITSET.Disp.LineSize.Save(40);
             GRAPH.Reconstruction();
 

@@ -9,15 +9,10 @@ namespace ComSamp4.Tests
 {
     public class GraphTests
     {
-        private static GraphWindow.WindowClass Window()
-        {
-            return Program.Part<GraphWindow.WindowClass>(Program.Start(), "GraphWindow");
-        }
-
         [Fact]
         public void PassSavedByTheLoopReachesTheSeriesAtItsTime()
         {
-            var GRAPH = Window().RealTime;
+            var GRAPH = Program.Graph().RealTime;
             GraphWindow.RealTime.GraphData.Start();
             GRAPH.Start();
             MAINCNT.Value[0] = "100";
@@ -49,7 +44,7 @@ namespace ComSamp4.Tests
         [Fact]
         public void ReadAppliesLineAndAxisSettings()
         {
-            var GRAPH = Window().RealTime;
+            var GRAPH = Program.Graph().RealTime;
             REALTIMESET.Lines[1].Switch.Save(1);
             REALTIMESET.Lines[1].Color.Save(Color.Red.ToArgb());
             REALTIMESET.Lines[1].Thick.Save(3);

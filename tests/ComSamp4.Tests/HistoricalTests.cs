@@ -9,11 +9,6 @@ namespace ComSamp4.Tests
 {
     public class HistoricalTests
     {
-        private static GraphWindow.WindowClass Window()
-        {
-            return Program.Part<GraphWindow.WindowClass>(Program.Start(), "GraphWindow");
-        }
-
         /// <summary>
         /// A log of three passes written by the logging code: lines 1 and 3 ticked.
         /// </summary>
@@ -50,7 +45,7 @@ namespace ComSamp4.Tests
         public void OpenedLogFillsTheRecordAndTheSeries()
         {
             string PATH = Log();
-            var WINDOW = Window();
+            var WINDOW = Program.Graph();
             Program.AnswerFileDialog(PATH);
 
             WINDOW.Open_Click(null, EventArgs.Empty);
@@ -74,7 +69,7 @@ namespace ComSamp4.Tests
         public void FileThatIsNotALogLeavesTheGraphAsItWas()
         {
             Program.Start();
-            var GRAPH = Window().Historical;
+            var GRAPH = Program.Graph().Historical;
             GRAPH.Clear();
             string PATH = Path.Combine(Path.GetTempPath(), "ComSamp4NotLog.txt");
             Assert.True(SETDATA.FileCnt.Save(PATH));

@@ -62,6 +62,14 @@ namespace ComSamp4.Tests
         }
 
         /// <summary>
+        /// The graph window that the main window holds.
+        /// </summary>
+        public static GraphWindow.WindowClass Graph()
+        {
+            return Part<GraphWindow.WindowClass>(Start(), "GraphWindow");
+        }
+
+        /// <summary>
         /// A private field of one of the program's objects, as the program joins them.
         /// </summary>
         public static T Part<T>(object OBJECT, string NAME)

@@ -13,11 +13,10 @@ namespace GraphWindow.Historical
     /// The log replay graph: reads CSV logs written by the logging job into GraphData.Record and
     /// draws them on the areas and legend that HISTORICALSET configures.
     /// </summary>
-    public class Graph : Chart
+    public class Graph : GraphClass
     {
         public AreasClass Areas;
         public LegendsClass Legend;
-        private Tools.ConversionClass Conversion;
         private OpenFileDialog OpenDialog;
         private Progress.WindowClass ProgressWindow;
         private bool Canceled;
@@ -25,11 +24,6 @@ namespace GraphWindow.Historical
 
         public Graph() : base()
         {
-            BackColor = Color.Black;
-            ForeColor = Color.White;
-            Font = AppData.App.USERFONT;
-            Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            Conversion = new Tools.ConversionClass();
             Areas = new AreasClass();
             ChartAreas.Add(Areas);
             Legend = new LegendsClass();
@@ -39,26 +33,9 @@ namespace GraphWindow.Historical
             OpenDialog.Filter = "ＣＳＶファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
         }
 
-        // Fills the window below the menu and tool bar.
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null)
-            {
-                Size = new Size(Parent.ClientSize.Width, Parent.ClientSize.Height - Top);
-            }
-        }
-
         public void Create()
         {
-            Series.Clear();
-            for (int LINE = 0; LINE < InitSetFunction.INITSET.Disp.LineSize.Data; LINE++)
-            {
-                Series SERIES = new Series(AppData.App.Number[LINE]);
-                SERIES.ChartArea = Areas.Name;
-                SERIES.Legend = Legend.Name;
-                Series.Add(SERIES);
-            }
+            CreateSeries(Areas.Name, Legend.Name);
             Bind();
         }
 
@@ -72,13 +49,7 @@ namespace GraphWindow.Historical
             for (int LINE = 0; LINE < Series.Count; LINE++)
             {
                 LINES SET = HISTORICALSET.Lines[LINE];
-                Series SERIES = Series[LINE];
-                SERIES.Enabled = Conversion.ToEnabled(SET.Switch.Data);
-                SERIES.Color = Color.FromArgb(SET.Color.Data);
-                SERIES.BorderWidth = SET.Thick.Data;
-                SERIES.YAxisType = Conversion.ToAxisType(SET.AxisY.Data);
-                SERIES.LegendText = (SET.Legends.Text == "") ? SERIES.Name : SET.Legends.Text;
-                SERIES.ChartType = Conversion.ToSeriesChartType(HISTORICALSET.Others.Resolution.Data);
+                Apply(Series[LINE], SET.Switch, SET.Color, SET.Thick, SET.AxisY, SET.Legends, HISTORICALSET.Others.Resolution.Data);
             }
             Invalidate();
         }

@@ -1,6 +1,3 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using GraphSetFunction.RealTime;
 
@@ -10,21 +7,15 @@ namespace GraphWindow.RealTime
     /// The real-time graph: one series per send line, fed from GraphData.Record by the window
     /// timer, on the areas and legend that REALTIMESET configures.
     /// </summary>
-    public class Graph : Chart
+    public class Graph : GraphClass
     {
         public AreasClass Areas;
         public LegendsClass Legend;
         public bool Run;
         private int DrawTimer;
-        private Tools.ConversionClass Conversion;
 
         public Graph() : base()
         {
-            BackColor = Color.Black;
-            ForeColor = Color.White;
-            Font = AppData.App.USERFONT;
-            Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            Conversion = new Tools.ConversionClass();
             Areas = new AreasClass();
             ChartAreas.Add(Areas);
             Legend = new LegendsClass();
@@ -32,26 +23,9 @@ namespace GraphWindow.RealTime
             Create();
         }
 
-        // Fills the window below the menu and tool bar.
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null)
-            {
-                Size = new Size(Parent.ClientSize.Width, Parent.ClientSize.Height - Top);
-            }
-        }
-
         public void Create()
         {
-            Series.Clear();
-            for (int LINE = 0; LINE < InitSetFunction.INITSET.Disp.LineSize.Data; LINE++)
-            {
-                Series SERIES = new Series(AppData.App.Number[LINE]);
-                SERIES.ChartArea = Areas.Name;
-                SERIES.Legend = Legend.Name;
-                Series.Add(SERIES);
-            }
+            CreateSeries(Areas.Name, Legend.Name);
             Read();
         }
 
@@ -65,13 +39,7 @@ namespace GraphWindow.RealTime
             for (int LINE = 0; LINE < Series.Count; LINE++)
             {
                 LINES SET = REALTIMESET.Lines[LINE];
-                Series SERIES = Series[LINE];
-                SERIES.Enabled = Conversion.ToEnabled(SET.Switch.Data);
-                SERIES.Color = Color.FromArgb(SET.Color.Data);
-                SERIES.BorderWidth = SET.Thick.Data;
-                SERIES.YAxisType = Conversion.ToAxisType(SET.AxisY.Data);
-                SERIES.LegendText = (SET.Legends.Text == "") ? SERIES.Name : SET.Legends.Text;
-                SERIES.ChartType = Conversion.ToSeriesChartType(REALTIMESET.Others.Resolution.Data);
+                Apply(Series[LINE], SET.Switch, SET.Color, SET.Thick, SET.AxisY, SET.Legends, REALTIMESET.Others.Resolution.Data);
             }
             Invalidate();
         }
