@@ -28,6 +28,20 @@ namespace ComSamp4.Tests
         }
 
         [Fact]
+        public void EditedLinesAreBackedUpAndRestoredAtTheNextStart()
+        {
+            Program.Start();
+            SendTests.Line(4, "backup");
+            SETDATA.BackUp_T_Set();
+            Assert.True(Program.WaitFor(() => File.ReadAllText(FileCnt.Path, Encoding.GetEncoding("shift-jis")).Contains("SendData,No.005,backup,1")));
+
+            SETDATA.FileCnt.Init();
+            Assert.Equal("backup", SETDATA.Lines[4].TxData.Text);
+            SETDATA.Lines[4].Default();
+            SETDATA.BackUp_T_Set();
+        }
+
+        [Fact]
         public void MalformedRowsAreReportedAndTheRestLoads()
         {
             Program.Start();

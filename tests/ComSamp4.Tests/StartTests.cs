@@ -20,6 +20,15 @@ namespace ComSamp4.Tests
             }
             Assert.Equal(SENDMODE.WAIT, MainCntFunction.MAINCNT.Mode);
             Assert.Equal("", ErrLogFunction.ERRLOG.Data);
+
+            // The next start reads every file back without a complaint.
+            new InitSetFunction.INITSET();
+            new ComSetFunction.COMSET();
+            new Scheduler.Set.SCHEDULER();
+            new Analyzer.Set.ANALYZERSET();
+            new GraphSetFunction.RealTime.REALTIMESET();
+            new GraphSetFunction.Historical.HISTORICALSET();
+            Assert.Equal("", ErrLogFunction.ERRLOG.Data);
         }
     }
 }
