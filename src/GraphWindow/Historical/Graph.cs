@@ -135,7 +135,7 @@ namespace GraphWindow.Historical
             {
                 HISTORICALSET.Lines[LINE].Send.Data = SENDS[LINE] ?? "";
             }
-            Bind();
+            Create();
             return true;
         }
 

@@ -46,6 +46,11 @@ namespace GraphWindow.RealTime
 
         public void Start()
         {
+            // The number of send lines may have changed since the series were made.
+            if (Series.Count != InitSetFunction.INITSET.Disp.LineSize.Data)
+            {
+                Create();
+            }
             foreach (Series SERIES in Series)
             {
                 SERIES.Points.Clear();
