@@ -19,7 +19,6 @@ namespace Scheduler.Set
     public const int TIMER = 4;
 
     public const int USED = 1;
-    public const int LINESIZE = 500;
 
     public static string Path;
     public const string NAME = "Scheduler.xml";
@@ -38,10 +37,10 @@ namespace Scheduler.Set
     public SCHEDULER()
     {
       Path = Application.UserAppDataPath + "\\" + NAME;
-      Function = new FunctionClass[LINESIZE];
-      Date = new DateClass[LINESIZE];
-      Week = new WeekClass[LINESIZE];
-      for (int LINE = 0; LINE < LINESIZE; LINE++)
+      Function = new FunctionClass[MainCntFunction.MAINCNT.LINESIZE];
+      Date = new DateClass[MainCntFunction.MAINCNT.LINESIZE];
+      Week = new WeekClass[MainCntFunction.MAINCNT.LINESIZE];
+      for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
       {
         Function[LINE] = new FunctionClass(LINE);
         Date[LINE] = new DateClass(LINE);
@@ -65,7 +64,7 @@ namespace Scheduler.Set
 
     public static void Default()
     {
-      for (int LINE = 0; LINE < LINESIZE; LINE++)
+      for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
       {
         Function[LINE].Default();
         Date[LINE].Default();
@@ -95,7 +94,7 @@ namespace Scheduler.Set
     {
       try
       {
-        for (int LINE = 0; LINE < LINESIZE; LINE++)
+        for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
         {
           MESSAGE = Function[LINE].ToSetting(Xlm, MESSAGE);
           MESSAGE = Date[LINE].ToSetting(Xlm, MESSAGE);
@@ -132,7 +131,7 @@ namespace Scheduler.Set
     public static XElement ToXlm()
     {
       XElement XLM = new XElement(SETTING);
-      for (int LINE = 0; LINE < LINESIZE; LINE++)
+      for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
       {
         XLM.Add(Function[LINE].ToXlm());
         XLM.Add(Date[LINE].ToXlm());
