@@ -113,6 +113,7 @@ namespace ComPortFunction
         public void Transmit(int CH, in string TEXT)
         {
             ChNum = CH;
+            TxSum = "";
             // Port.Data() indexes SioPort; an index out of range throws and ends as ERREND.
             PortNum = ComSetFunction.COMSET.ComCh[ChNum].Port.Data();
 
@@ -150,8 +151,8 @@ namespace ComPortFunction
         }
 
         /// <summary>
-        /// Protocol codes 0 to 4 pick the encoder. Unknown codes leave Txd unchanged, and codes 3
-        /// and 4 set no TxSum.
+        /// Protocol codes 0 to 4 pick the encoder. Unknown codes leave Txd unchanged; codes 3
+        /// and 4 have no check, so TxSum stays as Transmit cleared it.
         /// </summary>
         private void DataSet(in string TEXT)
         {

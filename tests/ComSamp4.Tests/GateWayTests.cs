@@ -34,6 +34,8 @@ namespace ComSamp4.Tests
             Assert.Equal("AFB9", MAINCNT.RxSum[0]);
             Assert.Equal("250[CR][LF]", MAINCNT.RxData[1]);
             Assert.Equal("", MAINCNT.RxSum[1]);
+            Assert.Equal("AFB9", MAINCNT.TxSum[0]);
+            Assert.Equal("", MAINCNT.TxSum[1]);
             var COM2 = MAINCNT.ComPort.SioPort.Single(PORT => PORT.PortName == "COM2");
             Assert.True(COM2.IsOpen);
             Assert.Equal(19200, COM2.BaudRate);

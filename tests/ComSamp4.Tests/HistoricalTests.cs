@@ -76,7 +76,28 @@ namespace ComSamp4.Tests
 
             Assert.False(GRAPH.Load(new[] { PATH }));
             Assert.Empty(GraphWindow.Historical.GraphData.Record.Timer);
+            Assert.Contains(PATH, ErrLogFunction.ERRLOG.Data);
             ErrLogFunction.ERRLOG.Clear();
+        }
+
+        [Fact]
+        public void CancelledLoadLeavesTheGraphAndTheErrorLogAsTheyWere()
+        {
+            string PATH = Log();
+            File.AppendAllLines(PATH, System.Linq.Enumerable.Repeat(File.ReadAllLines(PATH)[4], 200000));
+            var GRAPH = Program.Graph().Historical;
+            GRAPH.Clear();
+            ErrLogFunction.ERRLOG.Clear();
+            Program.Answer(FORM =>
+            {
+                var PROGRESS = FORM as GraphWindow.Historical.Progress.WindowClass;
+                PROGRESS?.Cancel.PerformClick();
+                return PROGRESS != null;
+            });
+
+            Assert.False(GRAPH.Load(new[] { PATH }));
+            Assert.Empty(GraphWindow.Historical.GraphData.Record.Timer);
+            Assert.Equal("", ErrLogFunction.ERRLOG.Data);
         }
     }
 }

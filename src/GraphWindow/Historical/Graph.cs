@@ -104,7 +104,10 @@ namespace GraphWindow.Historical
                     DateTime TIME;
                     if (!Parse(FILE, TIMES, ROWS, SENDS, out TIME))
                     {
-                        ErrLogFunction.ERRLOG.Save(FILE + "\r\n" + "読み込めませんでした。\r\n");
+                        if (!Canceled)
+                        {
+                            ErrLogFunction.ERRLOG.Save(FILE + "\r\n" + "読み込めませんでした。\r\n");
+                        }
                         return false;
                     }
                     if (START == DateTime.MinValue)
