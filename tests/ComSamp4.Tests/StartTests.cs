@@ -30,5 +30,13 @@ namespace ComSamp4.Tests
             new GraphSetFunction.Historical.HISTORICALSET();
             Assert.Equal("", ErrLogFunction.ERRLOG.Data);
         }
+
+        [Fact]
+        public void ManualLiesBesideTheProgram()
+        {
+            string FOLDER = Path.GetDirectoryName(typeof(MainWindow.HelpClass).Assembly.Location);
+
+            Assert.StartsWith("%PDF-", File.ReadAllText(Path.Combine(FOLDER, "Manual.pdf")));
+        }
     }
 }
