@@ -75,12 +75,12 @@ namespace Analyzer
         }
 
         /// <summary>
-        /// Closing is cancelled and the window only hidden, so the form and its state survive and
-        /// it can be shown again.
+        /// A close by the user is cancelled and the window only hidden, so the form and its state
+        /// survive and it can be shown again; application exit and shutdown close it.
         /// </summary>
         private void Form_Close(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             WindowClose();
         }
 

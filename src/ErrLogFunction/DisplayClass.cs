@@ -31,6 +31,15 @@ namespace ErrLogFunction
 			IntTimer.Enabled = true;
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				IntTimer.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		private void IntTimer_Handler(object sender, EventArgs e)
 		{
 			Data.Text = ERRLOG.Data;

@@ -397,12 +397,12 @@ namespace GraphWindow
         }
 
         /// <summary>
-        /// Closing is always cancelled here and left to the WindowCloseInvoke subscriber. If
-        /// nothing is subscribed, the window stays open.
+        /// A close by the user is cancelled here and left to the WindowCloseInvoke subscriber. If
+        /// nothing is subscribed, the window stays open. Application exit and shutdown close it.
         /// </summary>
         private void Form_Close(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             this.WindowCloseInvoke?.Invoke();
         }
         private void Close_Click(object sender, EventArgs e)

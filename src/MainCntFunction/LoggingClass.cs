@@ -68,7 +68,7 @@ namespace MainCntFunction
         {
             // Runs on a worker thread; the UI sees progress only through MAINCNT, polled by its
             // timers.
-            Task.Run(() =>
+            MAINCNT.Sending = Task.Run(() =>
             {
                 while(LoopSeq != LOOPSEQ.Complete)
                 {

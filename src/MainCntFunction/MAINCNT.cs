@@ -4,6 +4,7 @@ using ReadDataFunction;
 using SetDataFunction;
 using System;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Tools;
 
@@ -37,6 +38,11 @@ namespace MainCntFunction
         public static COMPORT ComPort;
         private static MsgBoxClass MsgBox;
         private static string STOPMEG = "停止してよろしいですか？";
+        /// <summary>
+        /// The task of the last single send or loop. A stop only sets WAIT, and the task sees it
+        /// after its current send, so nothing new starts before this task has ended.
+        /// </summary>
+        public static Task Sending = Task.CompletedTask;
 
         /// <summary>
         /// Initialises the static fields; a second construction replaces the port and all result
@@ -68,11 +74,11 @@ namespace MainCntFunction
         }
 
         /// <summary>
-        /// Ignored unless idle, so a single send cannot interleave with a running loop.
+        /// Ignored unless idle, so a single send cannot interleave with another send or a loop.
         /// </summary>
         public static void OneLine(int LINE)
         {
-            if (Mode == SENDMODE.WAIT)
+            if (Mode == SENDMODE.WAIT && Sending.IsCompleted)
             {
                 OneLineCnt.Send(LINE);
             }
@@ -86,7 +92,7 @@ namespace MainCntFunction
         {
             switch (Mode)
             {
-                case SENDMODE.WAIT:
+                case SENDMODE.WAIT when Sending.IsCompleted:
                     OneLoopCnt.Send();
                     break;
                 case SENDMODE.ONELOOP:
@@ -103,7 +109,7 @@ namespace MainCntFunction
         {
             switch (Mode)
             {
-                case SENDMODE.WAIT:
+                case SENDMODE.WAIT when Sending.IsCompleted:
                     RepeatCnt.Send();
                     break;
                 case SENDMODE.REPEAT:
@@ -119,7 +125,7 @@ namespace MainCntFunction
         {
             switch (Mode)
             {
-                case SENDMODE.WAIT:
+                case SENDMODE.WAIT when Sending.IsCompleted:
                     LoggingCnt.Send();
                     break;
                 case SENDMODE.LOGGING:

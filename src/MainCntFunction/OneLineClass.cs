@@ -32,7 +32,7 @@ namespace MainCntFunction
                         MAINCNT.AccessTimer = AccessTimer.Duration();
                     }
                 });
-                Task.Run(action);
+                MAINCNT.Sending = Task.Run(action);
             }
         }
     }

@@ -78,7 +78,7 @@ namespace MainCntFunction
                 // Runs on every exit path, so a failed send also returns the tool to WAIT.
                 MAINCNT.Mode = SENDMODE.WAIT;
             });
-            Task.Run(action);
+            MAINCNT.Sending = Task.Run(action);
         }
 
         private void Start()

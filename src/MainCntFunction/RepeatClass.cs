@@ -101,7 +101,7 @@ namespace MainCntFunction
                 // to WAIT.
                 MAINCNT.Mode = SENDMODE.WAIT;
             });
-            Task.Run(action);
+            MAINCNT.Sending = Task.Run(action);
         }
 
         private void Start()

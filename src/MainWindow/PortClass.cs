@@ -38,7 +38,8 @@ namespace MainWindow
                 // nothing changes.
                 if (MsgBox.UpDate() == DialogResult.OK)
                 {
-                    string Temp = SioPortFunction.PORTLIST.List[Index];
+                    // The item's own text, since the list may have changed since it was built.
+                    string Temp = Text;
                     // Only channel 0 is written, and the whole set is persisted right after.
                     ComSetFunction.COMSET.ComCh[0].Port.Save(in Temp);
                     ComSetFunction.COMSET.Save();

@@ -48,7 +48,7 @@ namespace MainWindow
         }
 
         /// <summary>
-        /// Initial settings can be opened only while MAINCNT is in STOP mode.
+        /// Initial settings can be opened only while MAINCNT is in WAIT mode.
         /// </summary>
         public void Read()
         {

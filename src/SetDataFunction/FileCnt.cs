@@ -46,7 +46,8 @@ namespace SetDataFunction
             if (BackUp_T != 0) {
                 // Reaches zero once per arming, so a burst of edits gives one save about 1 s after
                 // the last one.
-                if (--BackUp_T == 0) {
+                // Atomic, so a restart from the UI thread between the read and the write is not lost.
+                if (System.Threading.Interlocked.Decrement(ref BackUp_T) == 0) {
                     this.BackUp();
                 }
             }

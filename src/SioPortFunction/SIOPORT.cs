@@ -296,13 +296,17 @@ namespace SioPortFunction
             }
             try
             {
-                while (BytesToRead > 0)
+                // The error event runs on another pool thread and reads into the same buffer.
+                lock (Rb)
                 {
-                    // ReadByte returns -1 at end of stream; Convert.ToByte then throws and the
-                    // error is logged.
-                    byte RXD = Convert.ToByte(ReadByte());
-                    Analyzer.ANALYZER.Recive(RXD);
-                    Save(RXD); 
+                    while (BytesToRead > 0)
+                    {
+                        // ReadByte returns -1 at end of stream; Convert.ToByte then throws and the
+                        // error is logged.
+                        byte RXD = Convert.ToByte(ReadByte());
+                        Analyzer.ANALYZER.Recive(RXD);
+                        Save(RXD); 
+                    }
                 }
             }
             catch (Exception)
@@ -324,11 +328,14 @@ namespace SioPortFunction
             }
             try
             {
-                while (BytesToRead > 0)
+                lock (Rb)
                 {
-                    byte RXD = Convert.ToByte(ReadByte());
-                    Analyzer.ANALYZER.Error(RXD);
-                    Save(RXD);
+                    while (BytesToRead > 0)
+                    {
+                        byte RXD = Convert.ToByte(ReadByte());
+                        Analyzer.ANALYZER.Error(RXD);
+                        Save(RXD);
+                    }
                 }
             }
             catch (Exception)

@@ -95,6 +95,29 @@ namespace ComSamp4.Tests
         }
 
         [Fact]
+        public void NothingStartsWhileASendIsStillOnTheLine()
+        {
+            Channel(PROTOCOL.TYPE1);
+            COMSET.ComCh[0].BaudRate.Save(0);
+            COMSET.Common.IntervalTimer.Save(0);
+            Line(0, "ABCDEFGHIJKLMNOPQRSTUVWXYZ");
+
+            MAINCNT.OneLine(0);
+            MAINCNT.OneLoop();
+            Assert.Equal(SENDMODE.WAIT, MAINCNT.Mode);
+            Assert.True(Program.WaitFor(() => MAINCNT.Lamp[0] == Color.Lime));
+            Assert.Equal("ABCDEFGHIJKLMNOPQRSTUVWXYZ[CR][LF]", MAINCNT.RxData[0]);
+
+            // A repeat stopped in the middle of a send cannot be started again until it has ended.
+            MAINCNT.Repeat();
+            Assert.True(Program.WaitFor(() => MAINCNT.Timer > 0));
+            MAINCNT.Stop();
+            MAINCNT.Repeat();
+            Assert.Equal(SENDMODE.WAIT, MAINCNT.Mode);
+            Assert.True(Program.WaitFor(() => MAINCNT.Sending.IsCompleted));
+        }
+
+        [Fact]
         public void LineWithNoPortEndsRedAndTheToolReturnsToIdle()
         {
             Channel(PROTOCOL.TYPE1, "---");
@@ -126,6 +149,24 @@ namespace ComSamp4.Tests
             var FRAME = new List<byte> { 0x01, 0x18, 0x00, 0x06, 0x00, 0x02, 0x00, 0x01, 0x00, 0x02, 0xAA };
             Assert.False(RXD.Converter(FRAME));
             Assert.True(RXD.Converter(new List<byte> { 0xBB }));
+
+            // A count of 0x0100 is 256 data bytes, so the frame is 262 bytes long.
+            RXD.Reset();
+            var LONG = new List<byte> { 0x01, 0x18, 0x01, 0x00 };
+            LONG.AddRange(new byte[257]);
+            Assert.False(RXD.Converter(LONG));
+            Assert.True(RXD.Converter(new List<byte> { 0xBB }));
+        }
+
+        [Fact]
+        public void DoubleByteCharacterSplitAcrossChunksIsDecodedWhole()
+        {
+            var RXD = new Protocol.Alrelia.RxdClass();
+            RXD.Reset();
+            Assert.False(RXD.Converter(new List<byte> { 0x82 }));
+            Assert.False(RXD.Converter(new List<byte> { 0xA0 }));
+            Assert.Equal("あ", RXD.Data);
+            Assert.Equal(0x82 ^ 0xA0, RXD.Bcc);
         }
 
         [Fact]

@@ -209,8 +209,8 @@ namespace ComSetWindow.Hard
             // those present at construction.
             Data.Items.Clear();
             Data.Items.AddRange(SioPortFunction.PORTLIST.List);
-            // A port still at its default selects the first listed port. This throws
-            // ArgumentOutOfRangeException when no ports are listed.
+            // A port still at its default selects the first listed port. The list is never
+            // empty: with no ports it holds only the default "---".
             if (ComSetFunction.COMSET.ComCh[0].Port.Text == ComSetFunction.COMSET.ComCh[0].Port.Dflt)
             {
                 Data.SelectedIndex = 0;

@@ -527,8 +527,8 @@ namespace GraphWindow.Historical
 			for (TICK = AxisY2.Minimum; TICK <= AxisY2.Maximum; TICK = TICK + AxisY2.Interval)
 			{
 				LABEL = new CustomLabel();
-				LABEL.ToPosition = TICK - AxisY2.Interval;
-				LABEL.FromPosition = TICK + AxisY2.Interval;
+				LABEL.FromPosition = TICK - AxisY2.Interval;
+				LABEL.ToPosition = TICK + AxisY2.Interval;
 				LABEL.Text = TICK.ToString(UNIT);
 				AxisY2.CustomLabels.Add(LABEL);
 			}

@@ -18,6 +18,8 @@ namespace Protocol.Alrelia
 		private const UInt32 WAIT = 0;
 		private const UInt32 BCC_WAIT = 1;
 		private const UInt32 END = 2;
+		private const UInt32 TRAIL_WAIT = 3;
+		private byte Lead;
 		private AppData.Encode Encode;
 
 		public byte Bcc;
@@ -59,16 +61,16 @@ namespace Protocol.Alrelia
 						{
 							x++;
 
-							// If the lead byte is the last one in the chunk, a 0 byte is used in
-							// its place.
-							try
+							// If the lead byte is the last one in the chunk, it waits for its
+							// trail byte in the next chunk.
+							if (x == RBF.Count)
 							{
-								B[1] = RBF[x];
+								Lead = B[0];
+								Bcc ^= B[0];
+								Sts = TRAIL_WAIT;
+								break;
 							}
-							catch(Exception)
-							{
-								B[1] = 0;
-							}
+							B[1] = RBF[x];
 
 							Data += System.Text.Encoding.GetEncoding("shift-jis").GetString(B);
 
@@ -93,6 +95,12 @@ namespace Protocol.Alrelia
 								}
 							}
 						}
+						break;
+					case TRAIL_WAIT:
+						Data += System.Text.Encoding.GetEncoding("shift-jis").GetString(new byte[] { Lead, B[0] });
+
+						Bcc ^= B[0];
+						Sts = WAIT;
 						break;
 					// The received BCC is shown as hex text in Data and is not folded into Bcc.
 					case BCC_WAIT:

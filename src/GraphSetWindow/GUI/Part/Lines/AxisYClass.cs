@@ -31,7 +31,7 @@ namespace GraphSetWindow.GUI.Part.Lines
         /// <summary>
         /// 指定値表示メソッド
         /// </summary>
-        /// <param name="DATA">0=Y2,1=Y1</param>
+        /// <param name="DATA">0=Y1,1=Y2, as the graph takes 0 for its primary axis</param>
         public void Set(int DATA)
         {
             // Only 0 selects index 1; every other value selects index 0.
@@ -48,7 +48,7 @@ namespace GraphSetWindow.GUI.Part.Lines
         /// <summary>
         /// 指定値取得メソッド
         /// </summary>
-        /// <returns>0=Y2,1=Y1</returns>
+        /// <returns>0=Y1,1=Y2</returns>
         public int Get()
         {
             int DATA;
