@@ -32,7 +32,7 @@ public class QueryPerfCounter					//クエリーパフォーマンスカウン�
     QueryPerformanceCounter(ref Time);
     // Counts are scaled to milliseconds; for example, 30000 ticks at 10000000 per second gives 3
     // ms.
-    return ((Time - (long)StartTime) * 1000 / Frequency);
+    return ((Time - StartTime) * 1000 / Frequency);
   }
 
   //タイムアウトチェック
@@ -42,7 +42,7 @@ public class QueryPerfCounter					//クエリーパフォーマンスカウン�
 
     // The limit is turned into counter ticks once, so each check is only a subtraction and
     // compare.
-    long Set_Time = ((long)System.Convert.ToInt64(SETT) * Frequency / 1000);
+    long Set_Time = (System.Convert.ToInt64(SETT) * Frequency / 1000);
 
     QueryPerformanceCounter(ref Time);
     if ((Time - StartTime) >= Set_Time)
@@ -57,7 +57,7 @@ public class QueryPerfCounter					//クエリーパフォーマンスカウン�
   /// </summary>
   public void Delay(int SETT)				//MAXミリ秒
   {
-    long Set_Time = ((long)System.Convert.ToInt64(SETT) * Frequency / 1000);
+    long Set_Time = (System.Convert.ToInt64(SETT) * Frequency / 1000);
     long Data_Time;
 
     QueryPerformanceCounter(ref StartTime);

@@ -151,8 +151,8 @@ namespace ComPortFunction
         }
 
         /// <summary>
-        /// Protocol codes 0 to 4 pick the encoder. Unknown codes leave Txd unchanged; codes 3
-        /// and 4 have no check, so TxSum stays as Transmit cleared it.
+        /// The PROTOCOL codes pick the encoder. Unknown codes leave Txd unchanged; TYPE1 and
+        /// TYPE2 have no check, so TxSum stays as Transmit cleared it.
         /// </summary>
         private void DataSet(in string TEXT)
         {
@@ -161,7 +161,7 @@ namespace ComPortFunction
                 default:
                     break;
 
-                case 0:
+                case ComSetFunction.PROTOCOL.ALRELIA:
                     SioPort[PortNum].Txd = Alrelia.Txd.Converter(in TEXT);
                     TxSum = Alrelia.Txd.Check;
                     // The decoder is reset before sending so a leftover partial reply is not
@@ -169,24 +169,24 @@ namespace ComPortFunction
                     Alrelia.Rxd.Reset();
                     break;
 
-                case 1:
+                case ComSetFunction.PROTOCOL.MODBUS1:
                     SioPort[PortNum].Txd = Modbus1.Txd.Converter(in TEXT);
                     TxSum = Modbus1.Txd.Check;
                     Modbus1.Rxd.Reset();
                     break;
 
-                case 2:
+                case ComSetFunction.PROTOCOL.MODBUS2:
                     SioPort[PortNum].Txd = Modbus2.Txd.Converter(in TEXT);
                     TxSum = Modbus2.Txd.Check;
                     Modbus2.Rxd.Reset();
                     break;
 
-                case 3:
+                case ComSetFunction.PROTOCOL.TYPE1:
                     SioPort[PortNum].Txd = Type1.Txd.Converter(in TEXT);
                     Type1.Rxd.Reset();
                     break;
 
-                case 4:
+                case ComSetFunction.PROTOCOL.TYPE2:
                     SioPort[PortNum].Txd = Type2.Txd.Converter(in TEXT);
                     Type2.Rxd.Reset();
                     break;
@@ -230,9 +230,9 @@ namespace ComPortFunction
 
                     switch (SioPort[PortNum].Receive())
                     {
-                        // 1 means data arrived and 2 means a port error; other results keep
+                        // END means data arrived and ERR a port error; other results keep
                         // waiting.
-                        case 1:
+                        case SIOPORT.END:
 
                             if (DataRead() == true)
                             {
@@ -240,7 +240,7 @@ namespace ComPortFunction
                             }
                             break;
 
-                        case 2:
+                        case SIOPORT.ERR:
                             Sts = ERREND;
                             break;
                     }
@@ -271,7 +271,7 @@ namespace ComPortFunction
 
             switch (ComSetFunction.COMSET.ComCh[ChNum].Protocol.Data)
             {
-                case 0:
+                case ComSetFunction.PROTOCOL.ALRELIA:
                     if (Alrelia.Rxd.Converter(in SioPort[PortNum].Rxd) == true)
                     {
                         RxData = Alrelia.Rxd.Data;
@@ -280,7 +280,7 @@ namespace ComPortFunction
                     }
                     break;
 
-                case 1:
+                case ComSetFunction.PROTOCOL.MODBUS1:
                     if (Modbus1.Rxd.Converter(in SioPort[PortNum].Rxd) == true)
                     {
                         RxData = Modbus1.Rxd.Data;
@@ -289,7 +289,7 @@ namespace ComPortFunction
                     }
                     break;
 
-                case 2:
+                case ComSetFunction.PROTOCOL.MODBUS2:
                     if (Modbus2.Rxd.Converter(in SioPort[PortNum].Rxd) == true)
                     {
                         RxData = Modbus2.Rxd.Data;
@@ -298,7 +298,7 @@ namespace ComPortFunction
                     }
                     break;
 
-                case 3:
+                case ComSetFunction.PROTOCOL.TYPE1:
                     if (Type1.Rxd.Converter(in SioPort[PortNum].Rxd) == true)
                     {
                         RxData = Type1.Rxd.Data;
@@ -307,7 +307,7 @@ namespace ComPortFunction
                     }
                     break;
 
-                case 4:
+                case ComSetFunction.PROTOCOL.TYPE2:
                     if (Type2.Rxd.Converter(in SioPort[PortNum].Rxd) == true)
                     {
                         RxData = Type2.Rxd.Data;

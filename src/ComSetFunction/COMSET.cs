@@ -32,10 +32,8 @@ namespace ComSetFunction
         {
             Path = Application.UserAppDataPath + "\\" + NAME;
 
-            // The 500-line count is repeated as a literal in every loop below and must stay in
-            // step.
-            Lines = new LINES[500];
-            for (int LINE = 0; LINE < 500; LINE++)
+            Lines = new LINES[MainCntFunction.MAINCNT.LINESIZE];
+            for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
             {
                 Lines[LINE] = new LINES(LINE);
             }
@@ -71,7 +69,7 @@ namespace ComSetFunction
             // 連報設定が「無」の場合、CH1代入
             if (InitSetFunction.INITSET.Exp.GateWay.Data == InitSetFunction.GATEWAY_FUNCTION.OFF)
             {
-                CH = (int)CHANNEL.CH1;
+                CH = CHANNEL.CH1;
             }
             // 連報設定が「有」の場合、行代入
             else
@@ -84,7 +82,7 @@ namespace ComSetFunction
         public static void Default()
         {
             /* 初期値 */
-            for (int LINE = 0; LINE < 500; LINE++)
+            for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
             {
                 Lines[LINE].Default();
             }
@@ -121,7 +119,7 @@ namespace ComSetFunction
         {
             try
             {
-                for (int LINE = 0; LINE < 500; LINE++)
+                for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
                 {
                     MESSAGE = Lines[LINE].ToSetting(Xlm, MESSAGE);
                 }
@@ -167,7 +165,7 @@ namespace ComSetFunction
         {
             XElement SET = new XElement(SETTING);
 
-            for (int LINE = 0; LINE < 500; LINE++)
+            for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
             {
                 SET.Add(Lines[LINE].ToXlm());
             }

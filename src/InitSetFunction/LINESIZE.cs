@@ -11,7 +11,7 @@ namespace InitSetFunction
         {
             Name = "LineSize";
             Dflt = 20;
-            Max = 500;
+            Max = MainCntFunction.MAINCNT.LINESIZE;
             Min = 1;
             Message = "行数設定が範囲外です。\r\n";
         }

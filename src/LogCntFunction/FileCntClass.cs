@@ -17,7 +17,7 @@ namespace LogCntFunction
     /// <summary>
     /// Holds one reading per channel for the row being written; channel count must not exceed 500.
     /// </summary>
-    public string[] Data = new string[500];
+    public string[] Data = new string[MainCntFunction.MAINCNT.LINESIZE];
     public string PathName;
     public string FullName;
     public string NumberName;

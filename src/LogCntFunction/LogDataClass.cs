@@ -23,7 +23,7 @@ namespace LogCntFunction
     /// <summary>
     /// Room for up to 500 channels per row.
     /// </summary>
-    public string[,] Data = new string[500,SIZE];           //読み出しデータ格納領域
+    public string[,] Data = new string[MainCntFunction.MAINCNT.LINESIZE,SIZE];           //読み出しデータ格納領域
     public string[] AccessTimer = new string[SIZE];         //アクセス時間
 
     public LogDataClass()

@@ -58,11 +58,11 @@ namespace MainCntFunction
             LoggingCnt = new LoggingClass();
             ComPort = new COMPORT();
             MsgBox = new MsgBoxClass();
-            TxSum = new string[500];
-            RxData = new string[500];
-            RxSum = new string[500];
-            Lamp = new Color[500];
-            Value = new string[500];
+            TxSum = new string[LINESIZE];
+            RxData = new string[LINESIZE];
+            RxSum = new string[LINESIZE];
+            Lamp = new Color[LINESIZE];
+            Value = new string[LINESIZE];
         }
 
         /// <summary>
@@ -138,8 +138,8 @@ namespace MainCntFunction
         }
 
         /// <summary>
-        /// Returns the port status. The caller treats 1 and 3 as "continue"; 3 shows a timeout but
-        /// still converts what was received; 2 clears the line's reply and lights it red.
+        /// Returns the port status. The caller treats RXEND and TIMEOUT as "continue"; TIMEOUT
+        /// still converts what was received; ERREND clears the line's reply and lights it red.
         /// </summary>
         public static int Send(int LINE)
         {
@@ -151,18 +151,18 @@ namespace MainCntFunction
             ComPort.Receive(CH);
             switch (ComPort.Sts)
             {
-                case 3:
+                case COMPORT.TIMEOUT:
                     RxData[LINE] = "Time Out[" + ComPort.RxData + "]";
                     RxSum[LINE] = "";
                     Lamp[LINE] = Color.Red;
                     ReadData.Converter(LINE, CH);
                     break;
-                case 2:
+                case COMPORT.ERREND:
                     RxData[LINE] = "";
                     RxSum[LINE] = "";
                     Lamp[LINE] = Color.Red;
                     break;
-                case 1:
+                case COMPORT.RXEND:
                     RxData[LINE] = ComPort.RxData;
                     RxSum[LINE] = ComPort.RxSum;
                     Lamp[LINE] = Color.Lime;

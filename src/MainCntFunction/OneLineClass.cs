@@ -25,9 +25,9 @@ namespace MainCntFunction
                 {
                     AccessTimer.Start();
                     int STS = MAINCNT.Send(LINE);
-                    // The access time is published only for status 1 or 3; other statuses leave
+                    // The access time is published only for RXEND or TIMEOUT; other statuses leave
                     // the previous value.
-                    if ((STS == 1) || (STS == 3))
+                    if ((STS == ComPortFunction.COMPORT.RXEND) || (STS == ComPortFunction.COMPORT.TIMEOUT))
                     {
                         MAINCNT.AccessTimer = AccessTimer.Duration();
                     }

@@ -91,8 +91,8 @@ namespace MainCntFunction
             else
             {
                 int STS = MAINCNT.Send(LineNum.Number);
-                // Status 1 and 3 continue with the next line; any other value aborts the pass.
-                if ((STS == 1) || (STS == 3))
+                // RXEND and TIMEOUT continue with the next line; any other value aborts the pass.
+                if ((STS == ComPortFunction.COMPORT.RXEND) || (STS == ComPortFunction.COMPORT.TIMEOUT))
                 {
                     RxEndProcess();
                 }

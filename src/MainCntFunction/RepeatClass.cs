@@ -115,9 +115,9 @@ namespace MainCntFunction
             else
             {
                 int STS = MAINCNT.Send(LineNum.Number);
-                // Status 1 and 3 both move on to the next line; any other status ends the whole
+                // RXEND and TIMEOUT both move on to the next line; any other status ends the whole
                 // repeat run.
-                if ((STS == 1) || (STS == 3))
+                if ((STS == ComPortFunction.COMPORT.RXEND) || (STS == ComPortFunction.COMPORT.TIMEOUT))
                 {
                     RxEndProcess();
                 }

@@ -21,8 +21,8 @@ namespace MainWindow
             this.Size = new Size(490, 370);
             this.Anchor = AnchorStyles.Bottom | AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
-            Line = new LineClass[500];
-            for (int S = 0; S < 500; S++)
+            Line = new LineClass[MainCntFunction.MAINCNT.LINESIZE];
+            for (int S = 0; S < MainCntFunction.MAINCNT.LINESIZE; S++)
             {
  
                 int A = (S * 17 + (S/5 * 10));
@@ -55,7 +55,7 @@ namespace MainWindow
         public void Relocation()
         {
             //可視化の更新
-            for (int S = 0; S < 500; S++)
+            for (int S = 0; S < MainCntFunction.MAINCNT.LINESIZE; S++)
             {
                  //可視化
                 if (S < INITSET.Disp.LineSize.Data)
@@ -69,7 +69,7 @@ namespace MainWindow
             }
 
             //位置の更新
-            for (int S = 0; S < 500; S++)
+            for (int S = 0; S < MainCntFunction.MAINCNT.LINESIZE; S++)
             {
                   Line[S].Relocation(this.Size.Width);
             }

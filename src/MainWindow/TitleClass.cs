@@ -148,15 +148,15 @@ namespace MainWindow
         {
             if (INITSET.Exp.GateWay.Data == 0) {
                 switch (COMSET.ComCh[0].Protocol.Data) {
-                    case (int)PROTOCOL.ALRELIA:
+                    case PROTOCOL.ALRELIA:
                         TxSum.Text = BCCTEXT;
                         RxSum.Text = BCCTEXT;
                         break;
-                    case (int)PROTOCOL.MODBUS1:
+                    case PROTOCOL.MODBUS1:
                         TxSum.Text = CRCTEXT;
                         RxSum.Text = CRCTEXT;
                         break;
-                    case (int)PROTOCOL.MODBUS2:
+                    case PROTOCOL.MODBUS2:
                         TxSum.Text = LRCTEXT;
                         RxSum.Text = LRCTEXT;
                         break;

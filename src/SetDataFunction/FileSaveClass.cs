@@ -42,8 +42,7 @@ namespace SetDataFunction
                 data.Append("\r\n");
             }
 
-            string textvalue = data.ToString();
-            return this.Write(in NAME, in textvalue);
+            return this.Write(in NAME, data.ToString());
         }
 
         bool Write(in string NAME, in string TEXT)

@@ -10,10 +10,8 @@ namespace SetDataFunction
 
         public SETDATA()
         {
-            // The size 500 here and in Default must stay equal, or Default indexes past the array
-            // or skips lines.
-            Lines = new LinesClass[500];
-            for (int i=0; i<500; i++) {
+            Lines = new LinesClass[MainCntFunction.MAINCNT.LINESIZE];
+            for (int i=0; i<MainCntFunction.MAINCNT.LINESIZE; i++) {
                 Lines[i] = new LinesClass();
             }
             FileCnt = new FileCnt();
@@ -36,7 +34,7 @@ namespace SetDataFunction
 
         public static void Default()
         {
-            for (int i=0; i<500; i++) {
+            for (int i=0; i<MainCntFunction.MAINCNT.LINESIZE; i++) {
                 Lines[i].Default();
             }
         }

@@ -38,22 +38,20 @@ namespace ComSetWindow.Hard
 			Data.FormattingEnabled = true;
 			Data.Location = new Point(90, 0);
 			Data.Size = new Size(120, 20);
-			ComboBox.ObjectCollection items = Data.Items;
-			Object[] listItems = List;
-			items.AddRange(listItems);
+			Data.Items.AddRange(List);
 			base.Controls.Add(Data);
 		}
 
 		public void Set()
 		{
 			// A value outside 0 to 8 throws ArgumentOutOfRangeException.
-			Data.SelectedIndex = (int)COMSET.ComCh[0].BaudRate.Data;
+			Data.SelectedIndex = COMSET.ComCh[0].BaudRate.Data;
 		}
 
 		public void Get()
 		{
 			// SelectedIndex is -1 when nothing is selected.
-			COMSET.ComCh[0].BaudRate.Save((int)Data.SelectedIndex);
+			COMSET.ComCh[0].BaudRate.Save(Data.SelectedIndex);
 		}
 	}
 }

@@ -362,15 +362,15 @@ namespace ComSetWindow.Soft
         {
             switch (PROTOCOL)
             {
-                case 0:
+                case ComSetFunction.PROTOCOL.ALRELIA:
                     {
                         BccFunc.Visible = true;
                         Endian.Visible = false;
                         break;
                     }
 
-                case 1:
-                case 2:
+                case ComSetFunction.PROTOCOL.MODBUS1:
+                case ComSetFunction.PROTOCOL.MODBUS2:
                     {
                         BccFunc.Visible = false;
                         Endian.Visible = true;

@@ -182,7 +182,7 @@ namespace GateWay.Window
 			Font			= AppData.App.USERFONT;
 			TextAlign		= ContentAlignment.MiddleCenter;
 			// The caption comes from a shared table indexed by line and is cast to string.
-			Text			= (string)AppData.App.Number[LINE];
+			Text			= AppData.App.Number[LINE];
 		}
 
 		//--------------------------------
@@ -418,14 +418,14 @@ namespace GateWay.Window
 		{
 			switch( PROTOCOL ){
 				//Alrelia
-				case 0:
+				case ComSetFunction.PROTOCOL.ALRELIA:
 				{
 					BccFunc.Visible = true;
 					Endian.Visible = false;
 					break;
 				}
-				case 1:		//Modbus(RTU)
-				case 2:		//Modbus(ASCII)
+				case ComSetFunction.PROTOCOL.MODBUS1:		//Modbus(RTU)
+				case ComSetFunction.PROTOCOL.MODBUS2:		//Modbus(ASCII)
 				{
 					BccFunc.Visible = false;
 					Endian.Visible = true;

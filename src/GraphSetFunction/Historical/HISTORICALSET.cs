@@ -33,8 +33,8 @@ namespace GraphSetFunction.Historical
 		/// </summary>
 		public HISTORICALSET() {
 			Path = Application.UserAppDataPath + "\\" + NAME;
-			Lines = new LINES[500];
-			for(int i = 0; i < 500; i++) { Lines[i] = new LINES(i); }
+			Lines = new LINES[MainCntFunction.MAINCNT.LINESIZE];
+			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { Lines[i] = new LINES(i); }
 			AxisX = new AXISX();
 			AxisY1 = new AXISY1();
 			AxisY2 = new AXISY2();
@@ -53,7 +53,7 @@ namespace GraphSetFunction.Historical
 		}
 
 		public static void Default() {
-			for(int i = 0; i < 500; i++) { Lines[i].Default(); }
+			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { Lines[i].Default(); }
 			AxisX.Default();
 			AxisY1.Default();
 			AxisY2.Default();
@@ -78,7 +78,7 @@ namespace GraphSetFunction.Historical
 		/// </summary>
 		public static string ToSetting(string MESSAGE) {
 			try {
-				for(int i = 0; i < 500; i++) { MESSAGE = Lines[i].ToSetting(Xlm, MESSAGE); }
+				for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { MESSAGE = Lines[i].ToSetting(Xlm, MESSAGE); }
 				MESSAGE = AxisX.ToSetting(Xlm, MESSAGE);
 				MESSAGE = AxisY1.ToSetting(Xlm, MESSAGE);
 				MESSAGE = AxisY2.ToSetting(Xlm, MESSAGE);
@@ -105,7 +105,7 @@ namespace GraphSetFunction.Historical
 
 		public static XElement ToXlm() {
 			XElement XLM = new XElement(SETTING);
-			for(int i = 0; i < 500; i++) { XLM.Add(Lines[i].ToXlm()); }
+			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { XLM.Add(Lines[i].ToXlm()); }
 			XLM.Add(AxisX.ToXlm());
 			XLM.Add(AxisY1.ToXlm());
 			XLM.Add(AxisY2.ToXlm());

@@ -356,10 +356,8 @@ namespace GraphSetFunction.RealTime
             // The file lives in the user's application data folder for this application.
             Path = Application.UserAppDataPath + @"\" + NAME;
 
-            // The 500 here has to match the loops in Default, ToSetting and ToXlm. A larger count
-            // anywhere else would index past the array.
-            Lines = new LINES[500];
-            for ( Int32 I = 0 ; I < 500 ; I++ ) Lines[I] = new LINES( I );
+            Lines = new LINES[MainCntFunction.MAINCNT.LINESIZE];
+            for ( Int32 I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) Lines[I] = new LINES( I );
             AxisX = new AXISX();
             AxisY1 = new AXISY1();
             AxisY2 = new AXISY2();
@@ -378,7 +376,7 @@ namespace GraphSetFunction.RealTime
         }
         public static void Default()
         {
-            for ( Int32 I = 0 ; I < 500 ; I++ ) Lines[I].Default();
+            for ( Int32 I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) Lines[I].Default();
             AxisX.Default();
             AxisY1.Default();
             AxisY2.Default();
@@ -419,7 +417,7 @@ namespace GraphSetFunction.RealTime
         {
             try
             {
-                for ( Int32 I = 0 ; I < 500 ; I++ ) MESSAGE = Lines[I].ToSetting( Xlm, MESSAGE );
+                for ( Int32 I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) MESSAGE = Lines[I].ToSetting( Xlm, MESSAGE );
                 MESSAGE = AxisX.ToSetting( Xlm, MESSAGE );
                 MESSAGE = AxisY1.ToSetting( Xlm, MESSAGE );
                 MESSAGE = AxisY2.ToSetting( Xlm, MESSAGE );
@@ -456,7 +454,7 @@ namespace GraphSetFunction.RealTime
         public static XElement ToXlm()
         {
             var E = new XElement( SETTING );
-            for ( int I = 0 ; I < 500 ; I++ ) E.Add( Lines[I].ToXlm() );
+            for ( int I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) E.Add( Lines[I].ToXlm() );
             E.Add( AxisX.ToXlm() );
             E.Add( AxisY1.ToXlm() );
             E.Add( AxisY2.ToXlm() );

@@ -22,9 +22,9 @@ namespace GraphSetWindow.Historical
 
 			// All 500 rows are built up front; only the first INITSET.Disp.LineSize.Data are
 			// shown, read or saved.
-			Line = new LineClass[500];
+			Line = new LineClass[MainCntFunction.MAINCNT.LINESIZE];
 
-			for (int x = 0; x < 500; x++)
+			for (int x = 0; x < MainCntFunction.MAINCNT.LINESIZE; x++)
 			{
 				// Rows are 20 px tall with an extra 10 px gap after every fifth row; for example,
 				// row 7 sits at y = 1*10 + 140 = 150.
@@ -51,7 +51,7 @@ namespace GraphSetWindow.Historical
 		/// </summary>
 		public void Reconstruction()
 		{
-			for (int x = 0; x < 500; x++)
+			for (int x = 0; x < MainCntFunction.MAINCNT.LINESIZE; x++)
 			{
 				if (x < INITSET.Disp.LineSize.Data)
 				{

@@ -116,9 +116,9 @@ namespace GraphSetWindow.RealTime
 			TabStop = false;
 			Size = new Size(480, 440);
 			BackColor = SystemColors.Control;
-			Line = new LineClass[500];
+			Line = new LineClass[MainCntFunction.MAINCNT.LINESIZE];
 			int I, Y;
-			for(I = 0; I < 500; I++) {
+			for(I = 0; I < MainCntFunction.MAINCNT.LINESIZE; I++) {
 				// Rows are 20 pixels apart with an extra 10 pixel gap after every fifth row; row 7
 				// sits at 1*10 + 7*20 = 150.
 				Y = (I / 5 * 10) + (I * 20);
@@ -131,7 +131,7 @@ namespace GraphSetWindow.RealTime
 		}
 
 		public void Reconstruction() {
-			for(int i = 0; i < 500; i++) {
+			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) {
 				if(i < InitSetFunction.INITSET.Disp.LineSize.Data) { Line[i].Visible = true; } else { Line[i].Visible = false; }
 			}
 		}

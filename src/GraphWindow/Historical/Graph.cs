@@ -90,7 +90,7 @@ namespace GraphWindow.Historical
         {
             List<double> TIMES = new List<double>();
             List<double[]> ROWS = new List<double[]>();
-            string[] SENDS = new string[500];
+            string[] SENDS = new string[MainCntFunction.MAINCNT.LINESIZE];
             DateTime START = DateTime.MinValue;
             Canceled = false;
 
@@ -134,7 +134,7 @@ namespace GraphWindow.Historical
             RECORD.Start = TIMES[0];
             RECORD.End = TIMES[TIMES.Count - 1];
             RECORD.StartTime = START;
-            for (int LINE = 0; LINE < 500; LINE++)
+            for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
             {
                 HISTORICALSET.Lines[LINE].Send.Data = SENDS[LINE] ?? "";
             }
@@ -199,7 +199,7 @@ namespace GraphWindow.Historical
                 {
                     return false;
                 }
-                double[] VALUE = new double[500];
+                double[] VALUE = new double[MainCntFunction.MAINCNT.LINESIZE];
                 for (int LINE = 0; LINE < VALUE.Length; LINE++)
                 {
                     VALUE[LINE] = double.NaN;

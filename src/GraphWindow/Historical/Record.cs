@@ -13,7 +13,7 @@ namespace GraphWindow.Historical
 		/// Fixed room for 500 lines; each list holds one value per saved time step, in the same
 		/// order as Timer.
 		/// </summary>
-		public List<Double>[] Data = new List<Double>[500];
+		public List<Double>[] Data = new List<Double>[MainCntFunction.MAINCNT.LINESIZE];
 		public Double Start;
 		public Double End;
 		public DateTime StartTime;
@@ -21,7 +21,7 @@ namespace GraphWindow.Historical
 		public Record()
 		{
 			Timer = new List<double>();
-			for (int TIMES = 0; TIMES < 500; TIMES++)
+			for (int TIMES = 0; TIMES < MainCntFunction.MAINCNT.LINESIZE; TIMES++)
 			{ Data[TIMES] = new List<double>(); }
 		}
 
@@ -43,7 +43,7 @@ namespace GraphWindow.Historical
 		public void Clear()
 		{
 			Timer.Clear();
-			for (int TIMES = 0; TIMES < 500; TIMES++)
+			for (int TIMES = 0; TIMES < MainCntFunction.MAINCNT.LINESIZE; TIMES++)
 			{ Data[TIMES].Clear(); }
 
 			// Also resets the recorded range so the time axis starts again from zero.

@@ -21,7 +21,7 @@ namespace GraphWindow.RealTime
         /// Values per channel and per sample slot. Each slot shares its time with the matching
         /// entry in Timer.
         /// </summary>
-        public double [,] Data = new double[500, SIZE];
+        public double [,] Data = new double[MainCntFunction.MAINCNT.LINESIZE, SIZE];
         private AppData.Encode Encode;
 
         // 処理クラスの生成

@@ -29,8 +29,7 @@ namespace GraphSetFunction.Set.Part.Lines
         }
         public XElement ToXlm()
         {
-            var E = new XElement(Name, Text);
-            return E;
+            return new XElement(Name, Text);
         }
         /// <summary>
         /// A missing element throws on .Value and is caught. The message is then added and Text
