@@ -166,9 +166,9 @@ namespace ReadDataFunction
         *********************************/
         string Modbus(int CH, in string TXD, in string RXD)
         {
-            short Data1;
-            Int32 Data2;
-            Int64 Data3;
+            short Data16;
+            Int32 Data32;
+            Int64 Data64;
             string Temp;
 
             string Return="0";
@@ -188,16 +188,16 @@ namespace ReadDataFunction
                             case "02":
                                 Temp = RXD.Substring(6, 4);
 
-                                Data1 = Encode.Hex4ToValue(in Temp);
-                                Return = Data1.ToString();
+                                Data16 = Encode.Hex4ToValue(in Temp);
+                                Return = Data16.ToString();
                                 break;
 
                             case "04":
                                 Temp = RXD.Substring(10, 4);
                                 Temp += RXD.Substring(6, 4);
 
-                                Data2 = Encode.Hex8ToValue(in Temp);
-                                Return = Data2.ToString();
+                                Data32 = Encode.Hex8ToValue(in Temp);
+                                Return = Data32.ToString();
                                 break;
 
                             // Six bytes are still read as a 64-bit value from 12 hex characters.
@@ -206,8 +206,8 @@ namespace ReadDataFunction
                                 Temp += RXD.Substring(10, 4);
                                 Temp += RXD.Substring(6, 4);
 
-                                Data3 = Encode.Hex16ToValue(in Temp);
-                                Return = Data3.ToString();
+                                Data64 = Encode.Hex16ToValue(in Temp);
+                                Return = Data64.ToString();
                                 break;
 
                             case "08":
@@ -216,8 +216,8 @@ namespace ReadDataFunction
                                 Temp += RXD.Substring(10, 4);
                                 Temp += RXD.Substring(6, 4);
 
-                                Data3 = Encode.Hex16ToValue(in Temp);
-                                Return = Data3.ToString();
+                                Data64 = Encode.Hex16ToValue(in Temp);
+                                Return = Data64.ToString();
                                 break;
 
                             default:
@@ -233,16 +233,16 @@ namespace ReadDataFunction
                             case "02":
                                 Temp = RXD.Substring(6, 4);
 
-                                Data1 = Encode.Hex4ToValue(in Temp);
-                                Return = Data1.ToString();
+                                Data16 = Encode.Hex4ToValue(in Temp);
+                                Return = Data16.ToString();
                                 break;
 
                             case "04":
                                 Temp = RXD.Substring(6, 4);
                                 Temp += RXD.Substring(10, 4);
 
-                                Data2 = Encode.Hex8ToValue(in Temp);
-                                Return = Data2.ToString();
+                                Data32 = Encode.Hex8ToValue(in Temp);
+                                Return = Data32.ToString();
                                 break;
 
                             case "06":
@@ -250,8 +250,8 @@ namespace ReadDataFunction
                                 Temp += RXD.Substring(10, 4);
                                 Temp += RXD.Substring(14, 4);
 
-                                Data3 = Encode.Hex16ToValue(in Temp);
-                                Return = Data3.ToString();
+                                Data64 = Encode.Hex16ToValue(in Temp);
+                                Return = Data64.ToString();
                                 break;
 
                             case "08":
@@ -260,8 +260,8 @@ namespace ReadDataFunction
                                 Temp += RXD.Substring(14, 4);
                                 Temp += RXD.Substring(18, 4);
 
-                                Data3 = Encode.Hex16ToValue(in Temp);
-                                Return = Data3.ToString();
+                                Data64 = Encode.Hex16ToValue(in Temp);
+                                Return = Data64.ToString();
                                 break;
 
                             default:

@@ -35,7 +35,7 @@ namespace SioPortFunction
         private uint Rp;
         private System.Windows.Forms.Timer IntTimer;
         private string DfltPort = "---";
-        private bool TR;
+        private bool ReplyTimeSaved;
 
         //----- public定数定義 -----//
         public const uint WAIT = 0x00;
@@ -224,7 +224,7 @@ namespace SioPortFunction
             Analyzer.ANALYZER.TimerUpdate();
             Analyzer.ANALYZER.TimerSave();
             // Cleared so the first byte of the reply triggers TimerSave once.
-            TR = false;
+            ReplyTimeSaved = false;
             try
             {
                 Write(Txd, 0, Txd.Length);
@@ -289,10 +289,10 @@ namespace SioPortFunction
         private void ReceiveEv(Object sender, EventArgs e)
         {
             Analyzer.ANALYZER.TimerUpdate();
-            if (TR == false)
+            if (ReplyTimeSaved == false)
             {
                 Analyzer.ANALYZER.TimerSave();
-                TR = true;
+                ReplyTimeSaved = true;
             }
             try
             {
@@ -321,10 +321,10 @@ namespace SioPortFunction
         private void ErrorEv(Object sender, EventArgs e)
         {
             Analyzer.ANALYZER.TimerUpdate();
-            if (TR == false)
+            if (ReplyTimeSaved == false)
             {
                 Analyzer.ANALYZER.TimerSave();
-                TR = true;
+                ReplyTimeSaved = true;
             }
             try
             {

@@ -36,7 +36,7 @@ namespace GraphSetWindow.GUI.Part.Lines
             BorderStyle = BorderStyle.Fixed3D;
             this.Size = new Size(35, 19);
             TextAlign = ContentAlignment.MiddleCenter;
-            this.DoubleClick += new EventHandler(Color_2Click);
+            this.DoubleClick += new EventHandler(Color_DoubleClick);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace GraphSetWindow.GUI.Part.Lines
         /// </summary>
         /// <param name="SENDER"></param>
         /// <param name="e"></param>
-        public void Color_2Click(object SENDER, EventArgs e)
+        public void Color_DoubleClick(object SENDER, EventArgs e)
         {
             
             // Seeding the dialog with the current colour makes it open on that colour. Cancel
