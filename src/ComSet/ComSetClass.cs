@@ -32,7 +32,7 @@ namespace ComSet
 		//------------------------------
 		public void PopUp()
 		{
-            if( InitSetFunction.INITSET.Exp.GateWay.Data == 0 ){
+            if( InitSetFunction.INITSET.Exp.GateWay.Data == InitSetFunction.GATEWAY_FUNCTION.OFF ){
                 if( ComSetWindow.PopUp() == DialogResult.OK )
                 {
                     // The main control is reset only after settings were confirmed with OK.

@@ -121,7 +121,7 @@ namespace LogCntFunction
         SB.Append(",");
         // The header cell is left empty for a disabled channel, so the column count matches the
         // body rows.
-        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == 1)
+        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == SetDataFunction.SWITCH.ON)
         {
           SB.Append("[" + SetDataFunction.SETDATA.Lines[i].TxData.Text + "]");
         }
@@ -154,7 +154,7 @@ namespace LogCntFunction
       for (i = 0; i < InitSetFunction.INITSET.Disp.LineSize.Data; i++)
       {
         SB.Append(",");
-        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == 1)
+        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == SetDataFunction.SWITCH.ON)
         {
           // Disabled channels write an empty cell so every column stays aligned with the header.
           SB.Append(Data[i]);       //データ

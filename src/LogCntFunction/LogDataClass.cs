@@ -46,9 +46,9 @@ namespace LogCntFunction
       int i;
       for (i = 0; i < InitSetFunction.INITSET.Disp.LineSize.Data; i++)
       {
-        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == 1)
+        if (SetDataFunction.SETDATA.Lines[i].Switch.Data == SetDataFunction.SWITCH.ON)
         {
-          if (InitSetFunction.INITSET.Log.DataConvert.Data == 1)
+          if (InitSetFunction.INITSET.Log.DataConvert.Data == InitSetFunction.DATACONVERT.ON)
           {
           	// With the convert option on, converted values are stored; otherwise the raw received
           	// text is.

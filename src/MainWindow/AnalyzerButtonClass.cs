@@ -23,7 +23,7 @@ namespace MainWindow
 
         public void Read()
         {
-            if (INITSET.Exp.Analyzer.Data == 0) {
+            if (INITSET.Exp.Analyzer.Data == ANALYZERSET_FUNCTION.OFF) {
                 this.Visible = false;
             }
             else {

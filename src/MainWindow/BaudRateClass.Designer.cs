@@ -57,7 +57,7 @@ namespace MainWindow
             //Bps表示更新
             this.Text = ComSetFunction.COMSET.ComCh[0].BaudRate.Disp;
 
-            if (INITSET.Exp.GateWay.Data == 0)
+            if (INITSET.Exp.GateWay.Data == GATEWAY_FUNCTION.OFF)
             {
                 this.Visible = true;
             }

@@ -23,7 +23,7 @@ namespace MainWindow
 
         public void Read()
         {
-            if (INITSET.Exp.GraphChart.Data == 0) {
+            if (INITSET.Exp.GraphChart.Data == GRAPHCHART.OFF) {
                 this.Visible = false;
             }
             else {

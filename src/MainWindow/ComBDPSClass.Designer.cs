@@ -60,7 +60,7 @@ namespace MainWindow
 
             //==================================
             //BCC/ChipSum有無
-            if (ComSetFunction.COMSET.ComCh[0].Protocol.Data == 0)
+            if (ComSetFunction.COMSET.ComCh[0].Protocol.Data == ComSetFunction.PROTOCOL.ALRELIA)
             {
                 this.Text = List[0,ComSetFunction.COMSET.ComCh[0].BccFunc.Data]
                             + List[1, ComSetFunction.COMSET.ComCh[0].DataBits.Data]
@@ -80,7 +80,7 @@ namespace MainWindow
             }
 
 
-            if (INITSET.Exp.GateWay.Data == 0)
+            if (INITSET.Exp.GateWay.Data == GATEWAY_FUNCTION.OFF)
             {
                 this.Visible = true;
             }

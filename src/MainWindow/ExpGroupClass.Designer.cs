@@ -82,7 +82,7 @@ namespace MainWindow
             ChartButton.Read();
             AnalyzerButton.Read();
 
-            if ((INITSET.Exp.Analyzer.Data == 0) && (INITSET.Exp.GraphChart.Data == 0))
+            if ((INITSET.Exp.Analyzer.Data == ANALYZERSET_FUNCTION.OFF) && (INITSET.Exp.GraphChart.Data == GRAPHCHART.OFF))
             {
                 this.Visible = false;
             }

@@ -171,7 +171,7 @@ namespace MainWindow
 
         public void Update_SendItem()
         {
-            if (SETDATA.Lines[Line].Switch.Data == 1) {
+            if (SETDATA.Lines[Line].Switch.Data == SWITCH.ON) {
                 Switch.Checked = true;
             }
             else {

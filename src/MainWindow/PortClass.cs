@@ -70,7 +70,7 @@ namespace MainWindow
 
             // Hidden whenever GateWay is nonzero; usable only in WAIT mode so the port cannot
             // change mid-cycle.
-            if (InitSetFunction.INITSET.Exp.GateWay.Data == 0)
+            if (InitSetFunction.INITSET.Exp.GateWay.Data == GATEWAY_FUNCTION.OFF)
             {
                 Visible = true;
             }

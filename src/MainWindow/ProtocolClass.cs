@@ -66,7 +66,7 @@ namespace MainWindow
 
             // Hidden whenever GateWay is nonzero, and enabled only in WAIT mode, the same rules as
             // the port menu.
-            if (InitSetFunction.INITSET.Exp.GateWay.Data == 0)
+            if (InitSetFunction.INITSET.Exp.GateWay.Data == GATEWAY_FUNCTION.OFF)
             {
                 Visible = true;
             }

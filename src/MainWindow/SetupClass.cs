@@ -75,7 +75,7 @@ namespace MainWindow
 
         public void SchedulerVisible()
         {
-            if (INITSET.Exp.Scheduler.Data == 1) {
+            if (INITSET.Exp.Scheduler.Data == SCHEDULER_FUNCTION.ON) {
                 this.Scheduler.Visible = true;
             }
             else {

@@ -146,7 +146,7 @@ namespace MainWindow
         /// </summary>
         public void Read()
         {
-            if (INITSET.Exp.GateWay.Data == 0) {
+            if (INITSET.Exp.GateWay.Data == GATEWAY_FUNCTION.OFF) {
                 switch (COMSET.ComCh[0].Protocol.Data) {
                     case PROTOCOL.ALRELIA:
                         TxSum.Text = BCCTEXT;

@@ -106,7 +106,7 @@ namespace MainWindow
         //===============================================
         void WindowStyle_Config()
         {
-            if (INITSET.Disp.WindowStyle.Data == 0)
+            if (INITSET.Disp.WindowStyle.Data == WINDOWSTYLE.FIXED)
             {
                 //メインウィンドウをノーマルサイズに戻す
                 this.WindowState = System.Windows.Forms.FormWindowState.Normal;

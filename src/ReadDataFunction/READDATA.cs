@@ -181,7 +181,7 @@ namespace ReadDataFunction
                     (RXD.Substring(2, 2) == "03"))
                 {
                     //SCADA→CONTROLLR
-                    if (ComSetFunction.COMSET.ComCh[CH].Endian.Data == 0)
+                    if (ComSetFunction.COMSET.ComCh[CH].Endian.Data == ENDIAN.LITTLE)
                     {
                         switch (RXD.Substring(4, 2))
                         {

@@ -24,7 +24,7 @@ namespace SetDataFunction
         {
             bool Data = false;
 
-            if (Switch.Data == 1) {
+            if (Switch.Data == SWITCH.ON) {
                 if (TxData.Text != "") {
                     Data = true;
                 }

@@ -190,7 +190,7 @@ namespace GateWay.Window
 		//--------------------------------
 		public void Set()
 		{
-			if( SetDataFunction.SETDATA.Lines[Line].Switch.Data == 1 )
+			if( SetDataFunction.SETDATA.Lines[Line].Switch.Data == SetDataFunction.SWITCH.ON )
 			{
 				BackColor	= Color.Green;
 				ForeColor	= Color.White;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
+using GraphSetFunction.Set.Part.AxisX;
 
 namespace GraphWindow.Historical
 {
@@ -259,13 +260,13 @@ namespace GraphWindow.Historical
 
 			switch (Data)
 			{
-				case 0:
+				case UNIT.SECOND:
 					RESULT = SECOND.ToString();
 					break;
 
 				// Elapsed time with unbounded hours, e.g. 3725 s reads "1:02:05" and 90000 s reads
 				// "25:00:00".
-				case 1:
+				case UNIT.HHMMSS:
 					HOUR = SECOND / 3600;
 					MINUTE = (SECOND % 3600) / 60;
 					SEC = SECOND % 60;
@@ -277,7 +278,7 @@ namespace GraphWindow.Historical
 					break;
 
 				// Clock time counted from the recording start, so the hours wrap past midnight.
-				case 2:
+				case UNIT.TIME:
 					DATETIME = GraphData.Record.StartTime.AddSeconds(VALUE);
 
 					RHOUR = DATETIME.Hour.ToString("00");

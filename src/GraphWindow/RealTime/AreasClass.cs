@@ -5,6 +5,7 @@
 using System;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
+using GraphSetFunction.Set.Part.AxisX;
 
 namespace GraphWindow.RealTime
 {
@@ -258,19 +259,19 @@ namespace GraphWindow.RealTime
             // on a second line.
             switch (Data)
             {
-                case 0:  // セッション時間・秒
+                case UNIT.SECOND:  // セッション時間・秒
                     TIMES = TIME.ToString();
                     break;
-                case 1:  // セッション時間
+                case UNIT.HHMMSS:  // セッション時間
                     HH = TIME / 3600;
-                    MM = (TIME % 3600) / 60; ;
+                    MM = (TIME % 3600) / 60;
                     SS = TIME % 60;
                     HS = HH.ToString();
                     MS = MM.ToString("00");
                     SS1 = SS.ToString("00");
                     TIMES = HS + ":" + MS + ":" + SS1;
                     break;
-                case 2:  // 実時間
+                case UNIT.TIME:  // 実時間
                     // Clock labels are taken from the recording start time, so they follow
                     // StartTime whenever the record is reset.
                     DATE = GraphData.Record.StartTime.AddSeconds(VALUE);

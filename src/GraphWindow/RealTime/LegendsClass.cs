@@ -30,7 +30,7 @@ namespace GraphWindow.RealTime
         public void Read()
         {
             // The legend is shown only for a value of exactly 1. Any other value hides it.
-            if (REALTIMESET.Others.Legends.Data==1)
+            if (REALTIMESET.Others.Legends.Data == GraphSetFunction.Set.Part.Others.LEGENDS.ON)
             {
                 Enabled = true;
                 return;

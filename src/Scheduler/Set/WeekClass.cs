@@ -82,7 +82,7 @@ namespace Scheduler.Set
       string ANS = "";
       for (int i = 0; i < 7; i++)
       {
-        if (Days[i].Data == 1)
+        if (Days[i].Data == DaysClass.ON)
         {
           if (ANS == "")
           {
