@@ -50,25 +50,25 @@ namespace ComSetFunction
             TimeOutTimer.Default();
             DelayTimer.Default();
         }
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             // One try covers every field: if a call throws, the fields after it are skipped and
             // keep their current values, and LOADERR is added once.
             try
             {
-                // A missing channel element makes XLM null; Port then adds its own message.
-                XLM = XLM.Element(SETTING);
+                // A missing channel element makes XML null; Port then adds its own message.
+                XML = XML.Element(SETTING);
 
-                MESSAGE = Port.ToSetting(XLM, MESSAGE);
-                MESSAGE = Protocol.ToSetting(XLM, MESSAGE);
-                MESSAGE = BccFunc.ToSetting(XLM, MESSAGE);
-                MESSAGE = Endian.ToSetting(XLM, MESSAGE);
-                MESSAGE = BaudRate.ToSetting(XLM, MESSAGE);
-                MESSAGE = DataBits.ToSetting(XLM, MESSAGE);
-                MESSAGE = StopBits.ToSetting(XLM, MESSAGE);
-                MESSAGE = Parity.ToSetting(XLM, MESSAGE);
-                MESSAGE = TimeOutTimer.ToSetting(XLM, MESSAGE);
-                MESSAGE = DelayTimer.ToSetting(XLM, MESSAGE);
+                MESSAGE = Port.ToSetting(XML, MESSAGE);
+                MESSAGE = Protocol.ToSetting(XML, MESSAGE);
+                MESSAGE = BccFunc.ToSetting(XML, MESSAGE);
+                MESSAGE = Endian.ToSetting(XML, MESSAGE);
+                MESSAGE = BaudRate.ToSetting(XML, MESSAGE);
+                MESSAGE = DataBits.ToSetting(XML, MESSAGE);
+                MESSAGE = StopBits.ToSetting(XML, MESSAGE);
+                MESSAGE = Parity.ToSetting(XML, MESSAGE);
+                MESSAGE = TimeOutTimer.ToSetting(XML, MESSAGE);
+                MESSAGE = DelayTimer.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -79,21 +79,21 @@ namespace ComSetFunction
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             // Reading is by element name, so this order only shapes the file.
             XElement SET = new XElement(SETTING);
 
-            SET.Add(Port.ToXlm());
-            SET.Add(Protocol.ToXlm());
-            SET.Add(BccFunc.ToXlm());
-            SET.Add(Endian.ToXlm());
-            SET.Add(BaudRate.ToXlm());
-            SET.Add(DataBits.ToXlm());
-            SET.Add(StopBits.ToXlm());
-            SET.Add(Parity.ToXlm());
-            SET.Add(TimeOutTimer.ToXlm());
-            SET.Add(DelayTimer.ToXlm());
+            SET.Add(Port.ToXml());
+            SET.Add(Protocol.ToXml());
+            SET.Add(BccFunc.ToXml());
+            SET.Add(Endian.ToXml());
+            SET.Add(BaudRate.ToXml());
+            SET.Add(DataBits.ToXml());
+            SET.Add(StopBits.ToXml());
+            SET.Add(Parity.ToXml());
+            SET.Add(TimeOutTimer.ToXml());
+            SET.Add(DelayTimer.ToXml());
 
             return SET;
         }

@@ -24,12 +24,12 @@ namespace ComSetFunction
 			IntervalTimer.Default();
 		}
 
-		public string ToSetting(XElement XLM, string MESSAGE)
+		public string ToSetting(XElement XML, string MESSAGE)
 		{
 			try
 			{
-				XLM = XLM.Element(SETTING);
-				MESSAGE = IntervalTimer.ToSetting(XLM, MESSAGE);
+				XML = XML.Element(SETTING);
+				MESSAGE = IntervalTimer.ToSetting(XML, MESSAGE);
 			}
 			catch (Exception)
 			{
@@ -42,10 +42,10 @@ namespace ComSetFunction
 			return MESSAGE;
 		}
 
-		public XElement ToXlm()
+		public XElement ToXml()
 		{
 			XElement xElement = new XElement(SETTING);
-			xElement.Add(IntervalTimer.ToXlm());
+			xElement.Add(IntervalTimer.ToXml());
 			return xElement;
 		}
 	}

@@ -21,7 +21,7 @@ namespace ComSetFunction
         public static int CHSIZE = 0x08;
 
         /* 設定 */
-        private static XElement Xlm;
+        private static XElement Xml;
         public static LINES[] Lines;
         public static COMCH[] ComCh;
         public static COMMON Common;
@@ -99,9 +99,9 @@ namespace ComSetFunction
             try
             {
                 // Reads the root named NAME and its SETTING child, the shape Save writes. On
-                // failure Xlm keeps its earlier value, the parts keep their defaults, and LOADERR
+                // failure Xml keeps its earlier value, the parts keep their defaults, and LOADERR
                 // appears once.
-                Xlm = (XDocument.Load(Path)).Element(NAME).Element(SETTING);
+                Xml = (XDocument.Load(Path)).Element(NAME).Element(SETTING);
             }
             catch (Exception)
             {
@@ -121,13 +121,13 @@ namespace ComSetFunction
             {
                 for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
                 {
-                    MESSAGE = Lines[LINE].ToSetting(Xlm, MESSAGE);
+                    MESSAGE = Lines[LINE].ToSetting(Xml, MESSAGE);
                 }
                 for (int CH = 0; CH < CHSIZE; CH++)
                 {
-                    MESSAGE = ComCh[CH].ToSetting(Xlm, MESSAGE);
+                    MESSAGE = ComCh[CH].ToSetting(Xml, MESSAGE);
                 }
-                MESSAGE = Common.ToSetting(Xlm, MESSAGE);
+                MESSAGE = Common.ToSetting(Xml, MESSAGE);
             }
             catch (Exception)
             {
@@ -142,15 +142,15 @@ namespace ComSetFunction
         }
         public static void Save()
         {
-            Xlm = new XElement(NAME);
-            Xlm.Add(ToXlm());
+            Xml = new XElement(NAME);
+            Xml.Add(ToXml());
 
             try
             {
                 // FileMode.Create truncates an existing file.
                 using (FileStream FS = new FileStream(Path, FileMode.Create))
                 {
-                    Xlm.Save(FS);
+                    Xml.Save(FS);
                 }
             }
             catch (Exception)
@@ -161,19 +161,19 @@ namespace ComSetFunction
         /// <summary>
         /// Parts are read back by element name, so this order only shapes the file.
         /// </summary>
-        public static XElement ToXlm()
+        public static XElement ToXml()
         {
             XElement SET = new XElement(SETTING);
 
             for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
             {
-                SET.Add(Lines[LINE].ToXlm());
+                SET.Add(Lines[LINE].ToXml());
             }
             for (int CH = 0; CH < CHSIZE; CH++)
             {
-                SET.Add(ComCh[CH].ToXlm());
+                SET.Add(ComCh[CH].ToXml());
             }
-            SET.Add(Common.ToXlm());
+            SET.Add(Common.ToXml());
 
             return SET;
         }

@@ -26,12 +26,12 @@ namespace ComSetFunction
 			Channel.Default();
 		}
 
-		public string ToSetting(XElement XLM, string MESSAGE)
+		public string ToSetting(XElement XML, string MESSAGE)
 		{
 			try
 			{
-				XLM = XLM.Element(SETTING);
-				MESSAGE = Channel.ToSetting(XLM, MESSAGE);
+				XML = XML.Element(SETTING);
+				MESSAGE = Channel.ToSetting(XML, MESSAGE);
 			}
 			catch (Exception)
 			{
@@ -44,10 +44,10 @@ namespace ComSetFunction
 			return MESSAGE;
 		}
 
-		public XElement ToXlm()
+		public XElement ToXml()
 		{
 			XElement xElement = new XElement(SETTING);
-			xElement.Add(Channel.ToXlm());
+			xElement.Add(Channel.ToXml());
 			return xElement;
 		}
 	}

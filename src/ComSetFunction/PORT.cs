@@ -50,18 +50,18 @@ namespace ComSetFunction
             Text = TEXT;
             return true;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             return new XElement(Name, Text);
         }
-        public string ToSetting(in XElement XLM, string MESSAGE)
+        public string ToSetting(in XElement XML, string MESSAGE)
         {
             string str;
 
             try
             {
                 // A missing element gives null, and .Value throws into the catch.
-                str = XLM.Element(Name).Value;
+                str = XML.Element(Name).Value;
                 if (Save(str) == false)
                 {
                     MESSAGE = AddMsg(MESSAGE);

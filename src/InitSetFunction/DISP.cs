@@ -33,19 +33,19 @@ namespace InitSetFunction
         }
 
         /// <summary>
-        /// XLM is the parent element. If the section or one child is missing, the exception skips
+        /// XML is the parent element. If the section or one child is missing, the exception skips
         /// the remaining children, which keep their defaults, and the load error is appended only
         /// once.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = WindowStyle.ToSetting(XLM, MESSAGE);
-                MESSAGE = LineSize.ToSetting(XLM, MESSAGE);
-                MESSAGE = WindowWidth.ToSetting(XLM, MESSAGE);
-                MESSAGE = WindowHeight.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = WindowStyle.ToSetting(XML, MESSAGE);
+                MESSAGE = LineSize.ToSetting(XML, MESSAGE);
+                MESSAGE = WindowWidth.ToSetting(XML, MESSAGE);
+                MESSAGE = WindowHeight.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -60,14 +60,14 @@ namespace InitSetFunction
         /// <summary>
         /// Child order here matches the read order in ToSetting.
         /// </summary>
-        public XElement ToXlm()
+        public XElement ToXml()
         {
-            XElement XLM = new XElement(SETTING);
-            XLM.Add(WindowStyle.ToXlm());
-            XLM.Add(LineSize.ToXlm());
-            XLM.Add(WindowWidth.ToXlm());
-            XLM.Add(WindowHeight.ToXlm());
-            return XLM;
+            XElement XML = new XElement(SETTING);
+            XML.Add(WindowStyle.ToXml());
+            XML.Add(LineSize.ToXml());
+            XML.Add(WindowWidth.ToXml());
+            XML.Add(WindowHeight.ToXml());
+            return XML;
         }
     }
 }

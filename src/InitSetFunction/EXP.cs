@@ -35,15 +35,15 @@ namespace InitSetFunction
         /// A missing section stops reading the remaining switches, which keep their defaults; the
         /// load error is added to MESSAGE only once.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = GraphChart.ToSetting(XLM, MESSAGE);
-                MESSAGE = Analyzer.ToSetting(XLM, MESSAGE);
-                MESSAGE = GateWay.ToSetting(XLM, MESSAGE);
-                MESSAGE = Scheduler.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = GraphChart.ToSetting(XML, MESSAGE);
+                MESSAGE = Analyzer.ToSetting(XML, MESSAGE);
+                MESSAGE = GateWay.ToSetting(XML, MESSAGE);
+                MESSAGE = Scheduler.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -58,14 +58,14 @@ namespace InitSetFunction
         /// <summary>
         /// Written in the same order as it is read.
         /// </summary>
-        public XElement ToXlm()
+        public XElement ToXml()
         {
-            XElement XLM = new XElement(SETTING);
-            XLM.Add(GraphChart.ToXlm());
-            XLM.Add(Analyzer.ToXlm());
-            XLM.Add(GateWay.ToXlm());
-            XLM.Add(Scheduler.ToXlm());
-            return XLM;
+            XElement XML = new XElement(SETTING);
+            XML.Add(GraphChart.ToXml());
+            XML.Add(Analyzer.ToXml());
+            XML.Add(GateWay.ToXml());
+            XML.Add(Scheduler.ToXml());
+            return XML;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace InitSetFunction
         public const string SETTING = "Setting";
         public const string LOADERR = "読み込めませんでした。\r\n";
         public const string SAVEERR = "書き込めませんでした。\r\n";
-        public static XElement Xlm;
+        public static XElement Xml;
         public static DISP Disp;
         public static LOG Log;
         public static EXP Exp;
@@ -67,9 +67,9 @@ namespace InitSetFunction
             Message = "";
             try
             {
-                // If this fails, Xlm keeps its earlier value or null; ToSetting then catches the
+                // If this fails, Xml keeps its earlier value or null; ToSetting then catches the
                 // resulting exception.
-                Xlm = XDocument.Load(Path).Element(NAME).Element(SETTING);
+                Xml = XDocument.Load(Path).Element(NAME).Element(SETTING);
             }
             catch (Exception)
             {
@@ -88,9 +88,9 @@ namespace InitSetFunction
         {
             try
             {
-                MESSAGE = Disp.ToSetting(Xlm, MESSAGE);
-                MESSAGE = Log.ToSetting(Xlm, MESSAGE);
-                MESSAGE = Exp.ToSetting(Xlm, MESSAGE);
+                MESSAGE = Disp.ToSetting(Xml, MESSAGE);
+                MESSAGE = Log.ToSetting(Xml, MESSAGE);
+                MESSAGE = Exp.ToSetting(Xml, MESSAGE);
             }
             catch (Exception)
             {
@@ -103,18 +103,18 @@ namespace InitSetFunction
         }
 
         /// <summary>
-        /// Overwrites the file completely. A write failure is only logged, and Xlm still holds the
+        /// Overwrites the file completely. A write failure is only logged, and Xml still holds the
         /// new tree.
         /// </summary>
         public static void Save()
         {
-            Xlm = new XElement(NAME);
-            Xlm.Add(ToXlm());
+            Xml = new XElement(NAME);
+            Xml.Add(ToXml());
             try
             {
                 using (FileStream FS = new FileStream(Path, FileMode.Create))
                 {
-                    Xlm.Save(FS);
+                    Xml.Save(FS);
                 }
             }
             catch (Exception)
@@ -123,13 +123,13 @@ namespace InitSetFunction
             }
         }
 
-        public static XElement ToXlm()
+        public static XElement ToXml()
         {
-            XElement XLM = new XElement(SETTING);
-            XLM.Add(Disp.ToXlm());
-            XLM.Add(Log.ToXlm());
-            XLM.Add(Exp.ToXlm());
-            return XLM;
+            XElement XML = new XElement(SETTING);
+            XML.Add(Disp.ToXml());
+            XML.Add(Log.ToXml());
+            XML.Add(Exp.ToXml());
+            return XML;
         }
     }
 }

@@ -29,13 +29,13 @@ namespace InitSetFunction
         /// Reads LogSize and then DataConvert. An exception keeps the defaults for the items not
         /// yet read and records the load error once.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = LogSize.ToSetting(XLM, MESSAGE);
-                MESSAGE = DataConvert.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = LogSize.ToSetting(XML, MESSAGE);
+                MESSAGE = DataConvert.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -47,12 +47,12 @@ namespace InitSetFunction
             return MESSAGE;
         }
 
-        public XElement ToXlm()
+        public XElement ToXml()
         {
-            XElement XLM = new XElement(SETTING);
-            XLM.Add(LogSize.ToXlm());
-            XLM.Add(DataConvert.ToXlm());
-            return XLM;
+            XElement XML = new XElement(SETTING);
+            XML.Add(LogSize.ToXml());
+            XML.Add(DataConvert.ToXml());
+            return XML;
         }
     }
 }

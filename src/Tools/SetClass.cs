@@ -210,7 +210,7 @@ namespace Tools
 
             return LIMIT;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             return new XElement(this.Name, this.Text);
         }
@@ -219,7 +219,7 @@ namespace Tools
         /// when the element is missing, unreadable or out of range. The returned text collects the
         /// problems across settings.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             string TEXT = "";
             Boolean EXISTS = false;
@@ -229,7 +229,7 @@ namespace Tools
                 // A missing element leaves Element returning null, so reading Value throws. That
                 // is caught below and reported like an out-of-range value, and Data is left
                 // unchanged.
-                TEXT = XLM.Element(this.Name).Value;
+                TEXT = XML.Element(this.Name).Value;
 
                 if (this.Save(TEXT) == false)
                 {

@@ -15,7 +15,7 @@ namespace Analyzer.Set
         public const string SETTING = "Setting";
         public const string LOADERR = "読み込めませんでした。\r\n";
         public const string SAVEERR = "書き込めませんでした。\r\n";
-        public static XElement Xlm;
+        public static XElement Xml;
         public static ROW Row;
         public static COLUMN Column;
         public static SCRDIR ScrDir;
@@ -70,11 +70,11 @@ namespace Analyzer.Set
             try
             {
                 // The root element name is the file name constant, matching what Save writes.
-                Xlm = XDocument.Load(Path).Element(NAME).Element(SETTING);
+                Xml = XDocument.Load(Path).Element(NAME).Element(SETTING);
             }
             catch (Exception)
             {
-                // On a failed read Xlm keeps its prior value, possibly null, and ToSetting then
+                // On a failed read Xml keeps its prior value, possibly null, and ToSetting then
                 // adds to this message.
                 Message = LOADERR;
             }
@@ -90,11 +90,11 @@ namespace Analyzer.Set
         {
             try
             {
-                MESSAGE = Row.ToSetting(Xlm, MESSAGE);
-                MESSAGE = Column.ToSetting(Xlm, MESSAGE);
-                MESSAGE = ScrDir.ToSetting(Xlm, MESSAGE);
-                MESSAGE = DrawTime.ToSetting(Xlm, MESSAGE);
-                MESSAGE = IntervalTime.ToSetting(Xlm, MESSAGE);
+                MESSAGE = Row.ToSetting(Xml, MESSAGE);
+                MESSAGE = Column.ToSetting(Xml, MESSAGE);
+                MESSAGE = ScrDir.ToSetting(Xml, MESSAGE);
+                MESSAGE = DrawTime.ToSetting(Xml, MESSAGE);
+                MESSAGE = IntervalTime.ToSetting(Xml, MESSAGE);
             }
             catch (Exception)
             {
@@ -112,13 +112,13 @@ namespace Analyzer.Set
         {
             // Rebuilds the whole tree from current values; the file is truncated and rewritten
             // each time.
-            Xlm = new XElement(NAME);
-            Xlm.Add(ToXlm());
+            Xml = new XElement(NAME);
+            Xml.Add(ToXml());
             try
             {
                 using (var F = new FileStream(Path, FileMode.Create))
                 {
-                    Xlm.Save(F);
+                    Xml.Save(F);
                 }
             }
             catch (Exception)
@@ -128,14 +128,14 @@ namespace Analyzer.Set
             }
         }
 
-        public static XElement ToXlm()
+        public static XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(Row.ToXlm());
-            E.Add(Column.ToXlm());
-            E.Add(ScrDir.ToXlm());
-            E.Add(DrawTime.ToXlm());
-            E.Add(IntervalTime.ToXlm());
+            E.Add(Row.ToXml());
+            E.Add(Column.ToXml());
+            E.Add(ScrDir.ToXml());
+            E.Add(DrawTime.ToXml());
+            E.Add(IntervalTime.ToXml());
             return E;
         }
     }

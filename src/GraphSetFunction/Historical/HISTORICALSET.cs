@@ -17,7 +17,7 @@ namespace GraphSetFunction.Historical
 		private const string SETTING = "Setting";
 		private const string LOADERR = "読み込めませんでした。\r\n";
 		private const string SAVEERR = "書き込めませんでした。\r\n";
-		private static XElement Xlm;
+		private static XElement Xml;
 
 		public static LINES[] Lines;
 		public static AXISX AxisX;
@@ -61,12 +61,12 @@ namespace GraphSetFunction.Historical
 		}
 
 		/// <summary>
-		/// A parse failure leaves Xlm as it was, and ToSetting still runs so members can fall back
+		/// A parse failure leaves Xml as it was, and ToSetting still runs so members can fall back
 		/// or report; any message is logged with the file path.
 		/// </summary>
 		public static void Load() {
 			Message = "";
-			try { Xlm = XDocument.Load(Path).Element(NAME).Element(SETTING); }
+			try { Xml = XDocument.Load(Path).Element(NAME).Element(SETTING); }
 			catch(Exception) { Message = LOADERR; }
 			Message = ToSetting(Message);
 			if(Message != "") { ERRLOG.Save(Path + "\r\n" + Message); }
@@ -78,11 +78,11 @@ namespace GraphSetFunction.Historical
 		/// </summary>
 		public static string ToSetting(string MESSAGE) {
 			try {
-				for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { MESSAGE = Lines[i].ToSetting(Xlm, MESSAGE); }
-				MESSAGE = AxisX.ToSetting(Xlm, MESSAGE);
-				MESSAGE = AxisY1.ToSetting(Xlm, MESSAGE);
-				MESSAGE = AxisY2.ToSetting(Xlm, MESSAGE);
-				MESSAGE = Others.ToSetting(Xlm, MESSAGE);
+				for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { MESSAGE = Lines[i].ToSetting(Xml, MESSAGE); }
+				MESSAGE = AxisX.ToSetting(Xml, MESSAGE);
+				MESSAGE = AxisY1.ToSetting(Xml, MESSAGE);
+				MESSAGE = AxisY2.ToSetting(Xml, MESSAGE);
+				MESSAGE = Others.ToSetting(Xml, MESSAGE);
 			}
 			catch(Exception) { if(!MESSAGE.Contains(LOADERR)) { MESSAGE += LOADERR; } }
 			return MESSAGE;
@@ -93,24 +93,24 @@ namespace GraphSetFunction.Historical
 		/// incomplete.
 		/// </summary>
 		public static void Save() {
-			Xlm = new XElement(NAME);
-			Xlm.Add(ToXlm());
+			Xml = new XElement(NAME);
+			Xml.Add(ToXml());
 			try {
 				using(FileStream fs = new FileStream(Path, FileMode.Create)) {
-					Xlm.Save(fs);
+					Xml.Save(fs);
 				}
 			}
 			catch(Exception) { ERRLOG.Save(Path + "\r\n" + SAVEERR); }
 		}
 
-		public static XElement ToXlm() {
-			XElement XLM = new XElement(SETTING);
-			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { XLM.Add(Lines[i].ToXlm()); }
-			XLM.Add(AxisX.ToXlm());
-			XLM.Add(AxisY1.ToXlm());
-			XLM.Add(AxisY2.ToXlm());
-			XLM.Add(Others.ToXlm());
-			return XLM;
+		public static XElement ToXml() {
+			XElement XML = new XElement(SETTING);
+			for(int i = 0; i < MainCntFunction.MAINCNT.LINESIZE; i++) { XML.Add(Lines[i].ToXml()); }
+			XML.Add(AxisX.ToXml());
+			XML.Add(AxisY1.ToXml());
+			XML.Add(AxisY2.ToXml());
+			XML.Add(Others.ToXml());
+			return XML;
 		}
 	}
 }

@@ -42,14 +42,14 @@ namespace GraphSetFunction.Historical
         /// Reads View, Unit and Grid from "AxisX". A failure stops the rest and adds the load error
         /// once.
         /// </summary>
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = View.ToSetting( XLM, MESSAGE );
-                MESSAGE = Unit.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting( XLM, MESSAGE );
+                XML = XML.Element(SETTING);
+                MESSAGE = View.ToSetting( XML, MESSAGE );
+                MESSAGE = Unit.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -61,12 +61,12 @@ namespace GraphSetFunction.Historical
         /// The element names are the same as in the live version, but only three children are
         /// written.
         /// </summary>
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(View.ToXlm());
-            E.Add(Unit.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(View.ToXml());
+            E.Add(Unit.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -103,16 +103,16 @@ namespace GraphSetFunction.Historical
         /// <summary>
         /// A child that fails keeps its current value, and the load error is added once.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = High.ToSetting(XLM, MESSAGE);
-                MESSAGE = Low.ToSetting(XLM, MESSAGE);
-                MESSAGE = View.ToSetting(XLM, MESSAGE);
-                MESSAGE = Index.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = High.ToSetting(XML, MESSAGE);
+                MESSAGE = Low.ToSetting(XML, MESSAGE);
+                MESSAGE = View.ToSetting(XML, MESSAGE);
+                MESSAGE = Index.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -120,14 +120,14 @@ namespace GraphSetFunction.Historical
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(High.ToXlm());
-            E.Add(Low.ToXlm());
-            E.Add(View.ToXlm());
-            E.Add(Index.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(High.ToXml());
+            E.Add(Low.ToXml());
+            E.Add(View.ToXml());
+            E.Add(Index.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -164,16 +164,16 @@ namespace GraphSetFunction.Historical
         /// <summary>
         /// Works the same way as AXISY1.ToSetting, but reads from the "AxisY2" element.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = High.ToSetting(XLM, MESSAGE);
-                MESSAGE = Low.ToSetting(XLM, MESSAGE);
-                MESSAGE = View.ToSetting(XLM, MESSAGE);
-                MESSAGE = Index.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = High.ToSetting(XML, MESSAGE);
+                MESSAGE = Low.ToSetting(XML, MESSAGE);
+                MESSAGE = View.ToSetting(XML, MESSAGE);
+                MESSAGE = Index.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -181,14 +181,14 @@ namespace GraphSetFunction.Historical
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(High.ToXlm());
-            E.Add(Low.ToXlm());
-            E.Add(View.ToXlm());
-            E.Add(Index.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(High.ToXml());
+            E.Add(Low.ToXml());
+            E.Add(View.ToXml());
+            E.Add(Index.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -234,16 +234,16 @@ namespace GraphSetFunction.Historical
         /// <summary>
         /// Send is not read, so it keeps its default.
         /// </summary>
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                XLM = XLM.Element( SETTING );
-                MESSAGE = Switch.ToSetting( XLM, MESSAGE );
-                MESSAGE = Legends.ToSetting( XLM, MESSAGE );
-                MESSAGE = Color.ToSetting( XLM, MESSAGE );
-                MESSAGE = Thick.ToSetting( XLM, MESSAGE );
-                MESSAGE = AxisY.ToSetting( XLM, MESSAGE );
+                XML = XML.Element( SETTING );
+                MESSAGE = Switch.ToSetting( XML, MESSAGE );
+                MESSAGE = Legends.ToSetting( XML, MESSAGE );
+                MESSAGE = Color.ToSetting( XML, MESSAGE );
+                MESSAGE = Thick.ToSetting( XML, MESSAGE );
+                MESSAGE = AxisY.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -251,14 +251,14 @@ namespace GraphSetFunction.Historical
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement( SETTING );
-            E.Add( Switch.ToXlm() );
-            E.Add( Legends.ToXlm() );
-            E.Add( Color.ToXlm() );
-            E.Add( Thick.ToXlm() );
-            E.Add( AxisY.ToXlm() );
+            E.Add( Switch.ToXml() );
+            E.Add( Legends.ToXml() );
+            E.Add( Color.ToXml() );
+            E.Add( Thick.ToXml() );
+            E.Add( AxisY.ToXml() );
             return E;
         }
 
@@ -288,13 +288,13 @@ namespace GraphSetFunction.Historical
         /// Each child keeps its current value when its element is missing, and the load error is
         /// added once.
         /// </summary>
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                XLM = XLM.Element( SETTING );
-                MESSAGE = Resolution.ToSetting( XLM, MESSAGE );
-                MESSAGE = Legends.ToSetting( XLM, MESSAGE );
+                XML = XML.Element( SETTING );
+                MESSAGE = Resolution.ToSetting( XML, MESSAGE );
+                MESSAGE = Legends.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -302,11 +302,11 @@ namespace GraphSetFunction.Historical
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement( SETTING );
-            E.Add( Resolution.ToXlm() );
-            E.Add( Legends.ToXlm() );
+            E.Add( Resolution.ToXml() );
+            E.Add( Legends.ToXml() );
             return E;
         }
     }

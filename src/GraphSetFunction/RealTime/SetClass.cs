@@ -48,18 +48,18 @@ namespace GraphSetFunction.RealTime
         /// Reads each child from the "AxisX" element in turn. If any child throws, the remaining
         /// children keep their current values. The load error is then added to MESSAGE only once.
         /// </summary>
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                // XLM is narrowed to the "AxisX" child, so every child below looks up its own
+                // XML is narrowed to the "AxisX" child, so every child below looks up its own
                 // element name inside it.
-                XLM = XLM.Element(SETTING);
-                MESSAGE = Full.ToSetting(XLM, MESSAGE);
-                MESSAGE = View.ToSetting( XLM, MESSAGE );
-                MESSAGE = Unit.ToSetting(XLM, MESSAGE);
-                MESSAGE = Draw.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting( XLM, MESSAGE );
+                XML = XML.Element(SETTING);
+                MESSAGE = Full.ToSetting(XML, MESSAGE);
+                MESSAGE = View.ToSetting( XML, MESSAGE );
+                MESSAGE = Unit.ToSetting(XML, MESSAGE);
+                MESSAGE = Draw.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -73,14 +73,14 @@ namespace GraphSetFunction.RealTime
         /// Writes the children in the same order ToSetting reads them, so a saved file reads back
         /// with the same layout.
         /// </summary>
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(Full.ToXlm());
-            E.Add(View.ToXlm());
-            E.Add(Unit.ToXlm());
-            E.Add(Draw.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(Full.ToXml());
+            E.Add(View.ToXml());
+            E.Add(Unit.ToXml());
+            E.Add(Draw.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -119,16 +119,16 @@ namespace GraphSetFunction.RealTime
         /// Each child keeps its current value when its element fails to read. The load error is
         /// added once and the read stops there.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = High.ToSetting(XLM, MESSAGE);
-                MESSAGE = Low.ToSetting(XLM, MESSAGE);
-                MESSAGE = View.ToSetting(XLM, MESSAGE);
-                MESSAGE = Index.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = High.ToSetting(XML, MESSAGE);
+                MESSAGE = Low.ToSetting(XML, MESSAGE);
+                MESSAGE = View.ToSetting(XML, MESSAGE);
+                MESSAGE = Index.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -136,14 +136,14 @@ namespace GraphSetFunction.RealTime
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(High.ToXlm());
-            E.Add(Low.ToXlm());
-            E.Add(View.ToXlm());
-            E.Add(Index.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(High.ToXml());
+            E.Add(Low.ToXml());
+            E.Add(View.ToXml());
+            E.Add(Index.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -180,16 +180,16 @@ namespace GraphSetFunction.RealTime
         /// <summary>
         /// Works the same way as AXISY1.ToSetting, but reads from the "AxisY2" element.
         /// </summary>
-        public string ToSetting(XElement XLM, string MESSAGE)
+        public string ToSetting(XElement XML, string MESSAGE)
         {
             try
             {
-                XLM = XLM.Element(SETTING);
-                MESSAGE = High.ToSetting(XLM, MESSAGE);
-                MESSAGE = Low.ToSetting(XLM, MESSAGE);
-                MESSAGE = View.ToSetting(XLM, MESSAGE);
-                MESSAGE = Index.ToSetting(XLM, MESSAGE);
-                MESSAGE = Grid.ToSetting(XLM, MESSAGE);
+                XML = XML.Element(SETTING);
+                MESSAGE = High.ToSetting(XML, MESSAGE);
+                MESSAGE = Low.ToSetting(XML, MESSAGE);
+                MESSAGE = View.ToSetting(XML, MESSAGE);
+                MESSAGE = Index.ToSetting(XML, MESSAGE);
+                MESSAGE = Grid.ToSetting(XML, MESSAGE);
             }
             catch (Exception)
             {
@@ -197,14 +197,14 @@ namespace GraphSetFunction.RealTime
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement(SETTING);
-            E.Add(High.ToXlm());
-            E.Add(Low.ToXlm());
-            E.Add(View.ToXlm());
-            E.Add(Index.ToXlm());
-            E.Add(Grid.ToXlm());
+            E.Add(High.ToXml());
+            E.Add(Low.ToXml());
+            E.Add(View.ToXml());
+            E.Add(Index.ToXml());
+            E.Add(Grid.ToXml());
             return E;
         }
     }
@@ -250,16 +250,16 @@ namespace GraphSetFunction.RealTime
         /// <summary>
         /// Send is never read here, so it keeps the value set by Default.
         /// </summary>
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                XLM = XLM.Element( SETTING );
-                MESSAGE = Switch.ToSetting( XLM, MESSAGE );
-                MESSAGE = Legends.ToSetting( XLM, MESSAGE );
-                MESSAGE = Color.ToSetting( XLM, MESSAGE );
-                MESSAGE = Thick.ToSetting( XLM, MESSAGE );
-                MESSAGE = AxisY.ToSetting( XLM, MESSAGE );
+                XML = XML.Element( SETTING );
+                MESSAGE = Switch.ToSetting( XML, MESSAGE );
+                MESSAGE = Legends.ToSetting( XML, MESSAGE );
+                MESSAGE = Color.ToSetting( XML, MESSAGE );
+                MESSAGE = Thick.ToSetting( XML, MESSAGE );
+                MESSAGE = AxisY.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -270,14 +270,14 @@ namespace GraphSetFunction.RealTime
         /// <summary>
         /// Send is not written, which matches what ToSetting reads.
         /// </summary>
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement( SETTING );
-            E.Add( Switch.ToXlm() );
-            E.Add( Legends.ToXlm() );
-            E.Add( Color.ToXlm() );
-            E.Add( Thick.ToXlm() );
-            E.Add( AxisY.ToXlm() );
+            E.Add( Switch.ToXml() );
+            E.Add( Legends.ToXml() );
+            E.Add( Color.ToXml() );
+            E.Add( Thick.ToXml() );
+            E.Add( AxisY.ToXml() );
             return E;
         }
 
@@ -303,13 +303,13 @@ namespace GraphSetFunction.RealTime
             Resolution.Default();
             Legends.Default();
         }  
-        public string ToSetting( XElement XLM, string MESSAGE )
+        public string ToSetting( XElement XML, string MESSAGE )
         {
             try
             {
-                XLM = XLM.Element( SETTING );
-                MESSAGE = Resolution.ToSetting( XLM, MESSAGE );
-                MESSAGE = Legends.ToSetting( XLM, MESSAGE );
+                XML = XML.Element( SETTING );
+                MESSAGE = Resolution.ToSetting( XML, MESSAGE );
+                MESSAGE = Legends.ToSetting( XML, MESSAGE );
             }
             catch ( Exception )
             {
@@ -317,11 +317,11 @@ namespace GraphSetFunction.RealTime
             }
             return MESSAGE;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             var E = new XElement( SETTING );
-            E.Add( Resolution.ToXlm() );
-            E.Add( Legends.ToXlm() );
+            E.Add( Resolution.ToXml() );
+            E.Add( Legends.ToXml() );
             return E;
         }
     }
@@ -336,7 +336,7 @@ namespace GraphSetFunction.RealTime
         private const string SETTING = "Setting";
         private const string LOADERR = "読み込めませんでした。\r\n";
         private const string SAVEERR = "書き込めませんでした。\r\n";   
-        private static XElement Xlm;
+        private static XElement Xml;
 
         # region ---------------------------------------
         public static LINES[] Lines;
@@ -392,14 +392,14 @@ namespace GraphSetFunction.RealTime
             {
                 // The root element is named after the file, "RealTimeSet.xml", and "Setting" sits
                 // inside it. This matches what Save writes.
-                Xlm =
+                Xml =
                     XDocument.Load( Path ).
                               Element( NAME ).
                               Element( SETTING );
             }
             catch( Exception )
             {
-                // If the file cannot be parsed, Xlm keeps its earlier value, which is null on the
+                // If the file cannot be parsed, Xml keeps its earlier value, which is null on the
                 // first load. ToSetting still runs afterwards.
                 Message = LOADERR;
             }
@@ -411,17 +411,17 @@ namespace GraphSetFunction.RealTime
             if( Message != "" ) ERRLOG.Save( Path + "\r\n" + Message );
         }
         /// <summary>
-        /// Applies Xlm to every group and returns MESSAGE with any new problem text added.
+        /// Applies Xml to every group and returns MESSAGE with any new problem text added.
         /// </summary>
         public static string ToSetting( string MESSAGE )
         {
             try
             {
-                for ( Int32 I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) MESSAGE = Lines[I].ToSetting( Xlm, MESSAGE );
-                MESSAGE = AxisX.ToSetting( Xlm, MESSAGE );
-                MESSAGE = AxisY1.ToSetting( Xlm, MESSAGE );
-                MESSAGE = AxisY2.ToSetting( Xlm, MESSAGE );
-                MESSAGE = Others.ToSetting(Xlm, MESSAGE);
+                for ( Int32 I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) MESSAGE = Lines[I].ToSetting( Xml, MESSAGE );
+                MESSAGE = AxisX.ToSetting( Xml, MESSAGE );
+                MESSAGE = AxisY1.ToSetting( Xml, MESSAGE );
+                MESSAGE = AxisY2.ToSetting( Xml, MESSAGE );
+                MESSAGE = Others.ToSetting(Xml, MESSAGE);
             }
             catch(Exception)
             {
@@ -430,17 +430,17 @@ namespace GraphSetFunction.RealTime
             return MESSAGE;
         }
         /// <summary>
-        /// Xlm is rebuilt from the current values, so it no longer holds what was last loaded.
+        /// Xml is rebuilt from the current values, so it no longer holds what was last loaded.
         /// </summary>
         public static void Save()
         {
-            Xlm = new XElement( NAME );
-            Xlm.Add( ToXlm() );
+            Xml = new XElement( NAME );
+            Xml.Add( ToXml() );
             try
             {
                 // FileMode.Create empties an existing file before writing. A failed write can
                 // leave the file empty or partly written, and only a log entry is made.
-                using( var FS = new FileStream( Path, FileMode.Create ) ) Xlm.Save( FS );
+                using( var FS = new FileStream( Path, FileMode.Create ) ) Xml.Save( FS );
             }
             catch ( Exception )
             {
@@ -451,14 +451,14 @@ namespace GraphSetFunction.RealTime
         /// Lines are written first, then the axes, then Others. Reading looks each one up by name,
         /// so the order is not required for loading.
         /// </summary>
-        public static XElement ToXlm()
+        public static XElement ToXml()
         {
             var E = new XElement( SETTING );
-            for ( int I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) E.Add( Lines[I].ToXlm() );
-            E.Add( AxisX.ToXlm() );
-            E.Add( AxisY1.ToXlm() );
-            E.Add( AxisY2.ToXlm() );
-            E.Add( Others.ToXlm() );
+            for ( int I = 0 ; I < MainCntFunction.MAINCNT.LINESIZE ; I++ ) E.Add( Lines[I].ToXml() );
+            E.Add( AxisX.ToXml() );
+            E.Add( AxisY1.ToXml() );
+            E.Add( AxisY2.ToXml() );
+            E.Add( Others.ToXml() );
             return E;
         }
     }

@@ -38,19 +38,19 @@ namespace Scheduler.Set
       this.Minute.Default();
     }
 
-    public string ToSetting(XElement XLM, string MESSAGE)
+    public string ToSetting(XElement XML, string MESSAGE)
     {
       try
       {
         // If this element is missing, the next read throws and only the general load message is
         // added.
-        XLM = XLM.Element(this.SETTING);
+        XML = XML.Element(this.SETTING);
 
-        MESSAGE = this.Year.ToSetting(XLM, MESSAGE);
-        MESSAGE = this.Month.ToSetting(XLM, MESSAGE);
-        MESSAGE = this.Day.ToSetting(XLM, MESSAGE);
-        MESSAGE = this.Hour.ToSetting(XLM, MESSAGE);
-        MESSAGE = this.Minute.ToSetting(XLM, MESSAGE);
+        MESSAGE = this.Year.ToSetting(XML, MESSAGE);
+        MESSAGE = this.Month.ToSetting(XML, MESSAGE);
+        MESSAGE = this.Day.ToSetting(XML, MESSAGE);
+        MESSAGE = this.Hour.ToSetting(XML, MESSAGE);
+        MESSAGE = this.Minute.ToSetting(XML, MESSAGE);
       }
       catch (Exception)
       {
@@ -67,17 +67,17 @@ namespace Scheduler.Set
       return MESSAGE;
     }
 
-    public XElement ToXlm()
+    public XElement ToXml()
     {
-      XElement XLM = new XElement(SETTING);
+      XElement XML = new XElement(SETTING);
 
-      XLM.Add(this.Year.ToXlm());
-      XLM.Add(this.Month.ToXlm());
-      XLM.Add(this.Day.ToXlm());
-      XLM.Add(this.Hour.ToXlm());
-      XLM.Add(this.Minute.ToXlm());
+      XML.Add(this.Year.ToXml());
+      XML.Add(this.Month.ToXml());
+      XML.Add(this.Day.ToXml());
+      XML.Add(this.Hour.ToXml());
+      XML.Add(this.Minute.ToXml());
 
-      return XLM;
+      return XML;
     }
 
     public string DateToString()

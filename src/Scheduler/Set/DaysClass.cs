@@ -82,15 +82,15 @@ namespace Scheduler.Set
       return Status;
     }
 
-    public XElement ToXlm()
+    public XElement ToXml()
     {
       // The element content is Text, so Default or a load must have run before saving, or the
       // element is empty.
-      XElement XLM = new XElement(this.Name, this.Text);
-      return XLM;
+      XElement XML = new XElement(this.Name, this.Text);
+      return XML;
     }
 
-    public string ToSetting(XElement XLM, string MESSAGE)
+    public string ToSetting(XElement XML, string MESSAGE)
     {
       string Odd = "";
       bool Error = false;
@@ -98,7 +98,7 @@ namespace Scheduler.Set
       {
         // A missing element throws here and is reported with this day's range message, not the
         // load message.
-        Odd = XLM.Element(Name).Value;
+        Odd = XML.Element(Name).Value;
         if (Save(Odd) == false)
         {
           Error = true;

@@ -24,13 +24,13 @@ namespace Scheduler.Set
       this.Sequence.Default();
     }
 
-    public string ToSetting(XElement XLM, string MESSAGE)
+    public string ToSetting(XElement XML, string MESSAGE)
     {
       try
       {
-        XLM = XLM.Element(this.SETTING);
+        XML = XML.Element(this.SETTING);
 
-        MESSAGE = this.Sequence.ToSetting(XLM, MESSAGE);
+        MESSAGE = this.Sequence.ToSetting(XML, MESSAGE);
       }
       catch (Exception)
       {
@@ -47,13 +47,13 @@ namespace Scheduler.Set
       return MESSAGE;
     }
 
-    public XElement ToXlm()
+    public XElement ToXml()
     {
-      XElement XLM = new XElement(SETTING);
+      XElement XML = new XElement(SETTING);
 
-      XLM.Add(this.Sequence.ToXlm());
+      XML.Add(this.Sequence.ToXml());
 
-      return XLM;
+      return XML;
     }
   }
 }

@@ -25,7 +25,7 @@ namespace Scheduler.Set
     public const string SETTING = "Setting";
     public const string LOADERR = "読み込めませんでした。\r\n";
     public const string SAVEERR = "書き込めませんでした。\r\n";
-    public static XElement Xlm;
+    public static XElement Xml;
     public static FunctionClass[] Function;
     public static DateClass[] Date;
     public static WeekClass[] Week;
@@ -77,7 +77,7 @@ namespace Scheduler.Set
       Message = "";
       try
       {
-        Xlm = XDocument.Load(Path).Element(NAME).Element(SETTING);
+        Xml = XDocument.Load(Path).Element(NAME).Element(SETTING);
       }
       catch (Exception)
       {
@@ -96,9 +96,9 @@ namespace Scheduler.Set
       {
         for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
         {
-          MESSAGE = Function[LINE].ToSetting(Xlm, MESSAGE);
-          MESSAGE = Date[LINE].ToSetting(Xlm, MESSAGE);
-          MESSAGE = Week[LINE].ToSetting(Xlm, MESSAGE);
+          MESSAGE = Function[LINE].ToSetting(Xml, MESSAGE);
+          MESSAGE = Date[LINE].ToSetting(Xml, MESSAGE);
+          MESSAGE = Week[LINE].ToSetting(Xml, MESSAGE);
         }
       }
       catch (Exception)
@@ -113,13 +113,13 @@ namespace Scheduler.Set
 
     public static void Save()
     {
-      Xlm = new XElement(NAME);
-      Xlm.Add(ToXlm());
+      Xml = new XElement(NAME);
+      Xml.Add(ToXml());
       try
       {
         using (FileStream FS = new FileStream(Path, FileMode.Create))
         {
-          Xlm.Save(FS);
+          Xml.Save(FS);
         }
       }
       catch (Exception)
@@ -128,16 +128,16 @@ namespace Scheduler.Set
       }
     }
 
-    public static XElement ToXlm()
+    public static XElement ToXml()
     {
-      XElement XLM = new XElement(SETTING);
+      XElement XML = new XElement(SETTING);
       for (int LINE = 0; LINE < MainCntFunction.MAINCNT.LINESIZE; LINE++)
       {
-        XLM.Add(Function[LINE].ToXlm());
-        XLM.Add(Date[LINE].ToXlm());
-        XLM.Add(Week[LINE].ToXlm());
+        XML.Add(Function[LINE].ToXml());
+        XML.Add(Date[LINE].ToXml());
+        XML.Add(Week[LINE].ToXml());
       }
-      return XLM;
+      return XML;
     }
 
     public static string DateToString(int LINE)

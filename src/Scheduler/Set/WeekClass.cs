@@ -34,17 +34,17 @@ namespace Scheduler.Set
       }
     }
 
-    public string ToSetting(XElement XLM, string MESSAGE)
+    public string ToSetting(XElement XML, string MESSAGE)
     {
       try
       {
-        XLM = XLM.Element(this.SETTING);
+        XML = XML.Element(this.SETTING);
 
         for (int i = 0; i < 7; i++)
         {
           // Each day adds its own range message, so one bad day does not stop the others being
           // read.
-          MESSAGE = Days[i].ToSetting(XLM, MESSAGE);
+          MESSAGE = Days[i].ToSetting(XML, MESSAGE);
         }
       }
       catch (Exception)
@@ -61,16 +61,16 @@ namespace Scheduler.Set
       return MESSAGE;
     }
 
-    public XElement ToXlm()
+    public XElement ToXml()
     {
-      XElement XLM = new XElement(SETTING);
+      XElement XML = new XElement(SETTING);
 
       for (int i = 0; i < 7; i++)
       {
-        XLM.Add(Days[i].ToXlm());
+        XML.Add(Days[i].ToXml());
       }
 
-      return XLM;
+      return XML;
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ namespace GraphSetFunction.Set.Part.Lines
             this.Text = TEXT;
             return true ;
         }
-        public XElement ToXlm()
+        public XElement ToXml()
         {
             return new XElement(Name, Text);
         }
@@ -35,7 +35,7 @@ namespace GraphSetFunction.Set.Part.Lines
         /// A missing element throws on .Value and is caught. The message is then added and Text
         /// keeps its current value.
         /// </summary>
-        public String ToSetting( in XElement XLM, String MESSAGE )
+        public String ToSetting( in XElement XML, String MESSAGE )
         {
             var D = "" ;
             var F = false;
@@ -43,7 +43,7 @@ namespace GraphSetFunction.Set.Part.Lines
             try
             {
                 // An element that is present but empty reads as an empty string and is stored.
-                D = XLM.Element(Name).Value;
+                D = XML.Element(Name).Value;
                 if (!Save(in D)) F = true;
             }
             catch(Exception)
