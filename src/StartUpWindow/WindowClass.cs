@@ -17,7 +17,7 @@ namespace StartUpWindow
     private Label AppName;
     private Label Version;
     private Label Status;
-    private PictureBox pictureBox1;
+    private PictureBox AppImage;
     private Label Company;
 
     //ウィンドウ移動禁止用
@@ -110,17 +110,17 @@ namespace StartUpWindow
       this.Shown += new System.EventHandler(this.Window_Shown);           //フォームの表示時
 
       // 
-      // pictureBox1
+      // AppImage
       // 
-      this.pictureBox1 = new PictureBox();
-      ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-      this.pictureBox1.Image = ComSamp4.Properties.Resources.app;
-      this.pictureBox1.Location = new System.Drawing.Point(14, 25);
-      this.pictureBox1.Name = "pictureBox1";
-      this.pictureBox1.Size = new System.Drawing.Size(42, 42);
-      this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-      this.pictureBox1.TabStop = false;
-      this.Controls.Add(this.pictureBox1);
+      this.AppImage = new PictureBox();
+      ((System.ComponentModel.ISupportInitialize)(this.AppImage)).BeginInit();
+      this.AppImage.Image = ComSamp4.Properties.Resources.app;
+      this.AppImage.Location = new System.Drawing.Point(14, 25);
+      this.AppImage.Name = "AppImage";
+      this.AppImage.Size = new System.Drawing.Size(42, 42);
+      this.AppImage.SizeMode = PictureBoxSizeMode.Zoom;
+      this.AppImage.TabStop = false;
+      this.Controls.Add(this.AppImage);
 
       //アプリ名文字列(ラベル)
       this.AppName = new Label();
@@ -171,7 +171,7 @@ namespace StartUpWindow
       this.Company.Text = "ALRELIA ELECTRONICS INC.";
       this.Controls.Add(this.Company);
 
-      ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.AppImage)).EndInit();
       this.ResumeLayout(false);
       this.PerformLayout();
     }

@@ -96,12 +96,12 @@ namespace Tools
         public int Calc(int YEAR, int MONTH, int DAY)
         {
             int XYEAR = YEAR - 1;
-            int CD1 = (XYEAR / 4);
-            // CD3 is the number of leap years before YEAR. For YEAR 2000 that is 499 - (19 - 4) =
-            // 484.
-            int CD2 = (XYEAR / 100) - (XYEAR / 400);
-            int CD3 = (CD1 - CD2);
-            int XDAYS = (CD3 * 366) + (((XYEAR - CD3) * 365));
+            int DIV4 = (XYEAR / 4);
+            // LEAP_YEARS is the number of leap years before YEAR. For YEAR 2000 that is
+            // 499 - (19 - 4) = 484.
+            int CENTURY_SKIPS = (XYEAR / 100) - (XYEAR / 400);
+            int LEAP_YEARS = (DIV4 - CENTURY_SKIPS);
+            int XDAYS = (LEAP_YEARS * 366) + (((XYEAR - LEAP_YEARS) * 365));
 
             int YDAYS;
             if (LeapYear(YEAR))
