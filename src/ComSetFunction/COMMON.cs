@@ -34,9 +34,9 @@ namespace ComSetFunction
 			catch (Exception)
 			{
 				// Any failure adds the load error once, however many parts fail.
-				if (!MESSAGE.Contains("読み込めませんでした。\r\n"))
+				if (!MESSAGE.Contains(LOADERR))
 				{
-					MESSAGE += "読み込めませんでした。\r\n";
+					MESSAGE += LOADERR;
 				}
 			}
 			return MESSAGE;
@@ -44,9 +44,9 @@ namespace ComSetFunction
 
 		public XElement ToXml()
 		{
-			XElement xElement = new XElement(SETTING);
-			xElement.Add(IntervalTimer.ToXml());
-			return xElement;
+			XElement SET = new XElement(SETTING);
+			SET.Add(IntervalTimer.ToXml());
+			return SET;
 		}
 	}
 }

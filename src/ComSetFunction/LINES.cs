@@ -36,9 +36,9 @@ namespace ComSetFunction
 			catch (Exception)
 			{
 				// The load error is added once, however many lines fail.
-				if (!MESSAGE.Contains("読み込めませんでした。\r\n"))
+				if (!MESSAGE.Contains(LOADERR))
 				{
-					MESSAGE += "読み込めませんでした。\r\n";
+					MESSAGE += LOADERR;
 				}
 			}
 			return MESSAGE;
@@ -46,9 +46,9 @@ namespace ComSetFunction
 
 		public XElement ToXml()
 		{
-			XElement xElement = new XElement(SETTING);
-			xElement.Add(Channel.ToXml());
-			return xElement;
+			XElement SET = new XElement(SETTING);
+			SET.Add(Channel.ToXml());
+			return SET;
 		}
 	}
 }

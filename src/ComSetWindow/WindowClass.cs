@@ -115,7 +115,7 @@ namespace ComSetWindow
             Activate();
             if (MainCntFunction.MAINCNT.Mode == SENDMODE.WAIT)
             {
-                // Only in REAL mode does the answer become DialogResult, and PopUp saves only when
+                // Only in WAIT mode does the answer become DialogResult, and PopUp saves only when
                 // it is OK.
                 DialogResult = MsgBox.Question(MESSAGE);
             }

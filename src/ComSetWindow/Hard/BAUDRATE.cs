@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ComSetFunction;
@@ -8,7 +7,7 @@ namespace ComSetWindow.Hard
 	/// <summary>
 	/// Speed selector that is bound to channel 0 only.
 	/// </summary>
-	public class BAUDRATE : System.Windows.Forms.Control
+	public class BAUDRATE : Control
 	{
 		public Label Title;
 
@@ -22,16 +21,16 @@ namespace ComSetWindow.Hard
 
 		public BAUDRATE()
 		{
-			base.TabStop = false;
-			base.Size = new Size(212, 20);
-			base.ForeColor = SystemColors.ControlText;
+			TabStop = false;
+			Size = new Size(212, 20);
+			ForeColor = SystemColors.ControlText;
 			Title = new Label();
 			Title.TabStop = false;
 			Title.Location = new Point(0, 4);
 			Title.AutoSize = true;
 			Title.TextAlign = ContentAlignment.MiddleLeft;
 			Title.Text = "Speed";
-			base.Controls.Add(Title);
+			Controls.Add(Title);
 			Data = new ComboBox();
 			Data.TabStop = false;
 			Data.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -39,7 +38,7 @@ namespace ComSetWindow.Hard
 			Data.Location = new Point(90, 0);
 			Data.Size = new Size(120, 20);
 			Data.Items.AddRange(List);
-			base.Controls.Add(Data);
+			Controls.Add(Data);
 		}
 
 		public void Set()

@@ -181,7 +181,7 @@ namespace GateWay.Window
 			Size			= new Size( 30, 20 );
 			Font			= AppData.App.USERFONT;
 			TextAlign		= ContentAlignment.MiddleCenter;
-			// The caption comes from a shared table indexed by line and is cast to string.
+			// The caption comes from a shared table indexed by line.
 			Text			= AppData.App.Number[LINE];
 		}
 
